@@ -37,6 +37,7 @@ namespace StudentMangerSys
             this.XGMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.重新登入ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.添加用户ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.退出ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.学生信息管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.学生信息录入ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.学生信息查询ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -90,7 +91,8 @@ namespace StudentMangerSys
             this.ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.XGMMToolStripMenuItem,
             this.重新登入ToolStripMenuItem,
-            this.添加用户ToolStripMenuItem});
+            this.添加用户ToolStripMenuItem,
+            this.退出ToolStripMenuItem1});
             this.ToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("ToolStripMenuItem.Image")));
             this.ToolStripMenuItem.Name = "ToolStripMenuItem";
             this.ToolStripMenuItem.Size = new System.Drawing.Size(84, 21);
@@ -116,6 +118,13 @@ namespace StudentMangerSys
             this.添加用户ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
             this.添加用户ToolStripMenuItem.Text = "添加用户";
             this.添加用户ToolStripMenuItem.Click += new System.EventHandler(this.添加用户ToolStripMenuItem_Click);
+            // 
+            // 退出ToolStripMenuItem1
+            // 
+            this.退出ToolStripMenuItem1.Name = "退出ToolStripMenuItem1";
+            this.退出ToolStripMenuItem1.Size = new System.Drawing.Size(124, 22);
+            this.退出ToolStripMenuItem1.Text = "退出";
+            this.退出ToolStripMenuItem1.Click += new System.EventHandler(this.退出ToolStripMenuItem1_Click);
             // 
             // 学生信息管理ToolStripMenuItem
             // 
@@ -403,6 +412,7 @@ namespace StudentMangerSys
         internal System.Windows.Forms.ToolStripMenuItem 授予奖学金ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         internal System.Windows.Forms.ToolStripMenuItem 添加用户ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 退出ToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem 查看成绩排名ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
 

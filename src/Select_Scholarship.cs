@@ -87,7 +87,7 @@ namespace  StudentMangerSys
 
 		private void ExitUpdStu_Click(object sender, System.EventArgs e)
 		{
-
+			Add_student_Scholarship.GetInstanse().Show();
 		}
 
 		/// <summary>

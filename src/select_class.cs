@@ -296,9 +296,8 @@ namespace  StudentMangerSys
 
 		private void DelRecord_Click(object sender, System.EventArgs e)
 		{
-			// The browse button only re-shows this same instance. The grid keeps the last search
-			// results.
-			GetInstanse().Show();
+			// The browse button opens the class browse window.
+			class_ll.GetInstanse().Show();
 		}
 
 		private void ExitUpdStu_Click(object sender, System.EventArgs e)
