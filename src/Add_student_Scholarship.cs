@@ -39,34 +39,7 @@ public class Add_student_Scholarship : System.Windows.Forms.Form
 		/// </summary>
 		private void InputnewStu_Click(object sender, System.EventArgs e)
 		{
-			foreach(TextBox box in boxes)
-			{
-				if(box.Text.Trim()=="")
-				{
-					MessageBox.Show("输入框内的内容不允许为空，请检查!!");
-					return;
-				}
-			}
-			try
-			{
-				// 不写列名，参数顺序与scholarships表的列顺序一致
-				object[] values=new object[boxes.Length];
-				for(int i=0;i<boxes.Length;i++)
-					values[i]=boxes[i].Text.Trim();
-				if(DbHelper.Execute("insert into scholarships values(@p0,@p1,@p2)",values)>0)
-				{
-					MessageBox.Show("成功添加了一条记录");
-					drawbackbutt_Click(sender,e);
-				}
-				else
-				{
-					MessageBox.Show("添加失败");
-				}
-			}
-			catch(Exception ex)
-			{
-				MessageBox.Show(ex.ToString(),"错误");
-			}
+			DbHelper.InsertRow("scholarships",boxes,boxes.Length);
 		}
 
 		private void drawbackbutt_Click(object sender, System.EventArgs e)

@@ -1,5 +1,7 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Windows.Forms;
 
 namespace StudentMangerSys
 {
@@ -42,6 +44,47 @@ namespace StudentMangerSys
             DataSet ds = new DataSet();
             sda.Fill(ds, "Table");
             return ds.Tables[0];
+        }
+    
+        /// <summary>
+        /// Inserts the trimmed texts of the boxes as one row of the table, in its column order,
+        /// once the first <paramref name="required"/> boxes are filled; the boxes clear on success
+        /// and every outcome is told in a message box.
+        /// </summary>
+        public static void InsertRow(string table, TextBox[] boxes, int required)
+        {
+            for (int i = 0; i < required; i++)
+            {
+                if (boxes[i].Text.Trim() == "")
+                {
+                    MessageBox.Show("输入框内的内容不允许为空，请检查!!");
+                    return;
+                }
+            }
+            try
+            {
+                string[] names = new string[boxes.Length];
+                object[] values = new object[boxes.Length];
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    names[i] = "@p" + i;
+                    values[i] = boxes[i].Text.Trim();
+                }
+                if (Execute("insert into " + table + " values(" + string.Join(",", names) + ")", values) > 0)
+                {
+                    MessageBox.Show("成功添加了一条记录");
+                    foreach (TextBox box in boxes)
+                        box.Text = "";
+                }
+                else
+                {
+                    MessageBox.Show("添加失败");
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString(), "错误");
+            }
         }
     }
 }

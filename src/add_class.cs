@@ -47,34 +47,7 @@ public class add_class : System.Windows.Forms.Form
 		/// </summary>
 		private void InputnewStu_Click(object sender, System.EventArgs e)
 		{
-			for(int i=0;i<boxes.Length-1;i++)
-			{
-				if(boxes[i].Text.Trim()=="")
-				{
-					MessageBox.Show("输入框内的内容不允许为空，请检查!!");
-					return;
-				}
-			}
-			try
-			{
-				// 不写列名，参数顺序与Class表的列顺序一致
-				object[] values=new object[boxes.Length];
-				for(int i=0;i<boxes.Length;i++)
-					values[i]=boxes[i].Text.Trim();
-				if(DbHelper.Execute("insert into Class values(@p0,@p1,@p2,@p3,@p4,@p5,@p6)",values)>0)
-				{
-					MessageBox.Show("成功添加了一条记录");
-					drawbackbutt_Click(sender,e);
-				}
-				else
-				{
-					MessageBox.Show("添加失败");
-				}
-			}
-			catch(Exception ex)
-			{
-				MessageBox.Show(ex.ToString(),"错误");
-			}
+			DbHelper.InsertRow("Class",boxes,boxes.Length-1);
 		}
 
 		private void drawbackbutt_Click(object sender, System.EventArgs e)
