@@ -45,7 +45,35 @@ namespace StudentMangerSys
             sda.Fill(ds, "Table");
             return ds.Tables[0];
         }
-    
+
+        /// <summary>
+        /// True when the first <paramref name="required"/> boxes are filled; otherwise tells so in a
+        /// message box.
+        /// </summary>
+        public static bool Filled(TextBox[] boxes, int required)
+        {
+            for (int i = 0; i < required; i++)
+            {
+                if (boxes[i].Text.Trim() == "")
+                {
+                    MessageBox.Show("输入框内的内容不允许为空，请检查!!");
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The trimmed texts of the boxes, in their order, as values for @p0, @p1 and so on.
+        /// </summary>
+        public static object[] Texts(TextBox[] boxes)
+        {
+            object[] values = new object[boxes.Length];
+            for (int i = 0; i < boxes.Length; i++)
+                values[i] = boxes[i].Text.Trim();
+            return values;
+        }
+
         /// <summary>
         /// Inserts the trimmed texts of the boxes as one row of the table, in its column order,
         /// once the first <paramref name="required"/> boxes are filled; the boxes clear on success
@@ -53,24 +81,14 @@ namespace StudentMangerSys
         /// </summary>
         public static void InsertRow(string table, TextBox[] boxes, int required)
         {
-            for (int i = 0; i < required; i++)
-            {
-                if (boxes[i].Text.Trim() == "")
-                {
-                    MessageBox.Show("输入框内的内容不允许为空，请检查!!");
-                    return;
-                }
-            }
+            if (!Filled(boxes, required))
+                return;
             try
             {
                 string[] names = new string[boxes.Length];
-                object[] values = new object[boxes.Length];
                 for (int i = 0; i < boxes.Length; i++)
-                {
                     names[i] = "@p" + i;
-                    values[i] = boxes[i].Text.Trim();
-                }
-                if (Execute("insert into " + table + " values(" + string.Join(",", names) + ")", values) > 0)
+                if (Execute("insert into " + table + " values(" + string.Join(",", names) + ")", Texts(boxes)) > 0)
                 {
                     MessageBox.Show("成功添加了一条记录");
                     foreach (TextBox box in boxes)

@@ -42,18 +42,11 @@ public class UpdateGrad : System.Windows.Forms.Form
 		/// </summary>
 		private void UpdateButton_Click(object sender, System.EventArgs e)
 		{
-			foreach(TextBox box in boxes)
-			{
-				if(box.Text.Trim()=="")
-				{
-					MessageBox.Show("输入框内的内容不允许为空，请检查!!");
-					return;
-				}
-			}
+			if(!DbHelper.Filled(boxes,boxes.Length))
+				return;
 			try
 			{
-				int n=DbHelper.Execute("update score set Score1=@p2,Score2=@p3,Score3=@p4 where StudentNo=@p0 and SubjectName=@p1",
-					s_number.Text.Trim(),s_subject.Text.Trim(),score1.Text.Trim(),score2.Text.Trim(),score3.Text.Trim());
+				int n=DbHelper.Execute("update score set Score1=@p2,Score2=@p3,Score3=@p4 where StudentNo=@p0 and SubjectName=@p1",DbHelper.Texts(boxes));
 				if(n>0)
 					MessageBox.Show("成绩更新成功");
 				else

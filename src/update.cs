@@ -87,11 +87,8 @@ public class update : System.Windows.Forms.Form
 			}
 			try
 			{
-				object[] values=new object[boxes.Length];
-				for(int i=0;i<boxes.Length;i++)
-					values[i]=boxes[i].Text.Trim();
 				string sql="update S_Student set StudentName=@p1,specname=@p2,ClassName=@p3,Sex=@p4,StudentIDNo=@p5,schoolBefore=@p6,Phone=@p7,Address=@p8,QQ=@p9,CreateDateTime=@p10,Birthday=@p11,score=@p12 where StudentNo=@p0";
-				if(DbHelper.Execute(sql,values)>0)
+				if(DbHelper.Execute(sql,DbHelper.Texts(boxes))>0)
 					MessageBox.Show("学生信息更新成功");
 				else
 					MessageBox.Show("没有该学号的学生!");
