@@ -628,7 +628,6 @@ namespace StudentMangerSys
 						myCommad.Parameters.AddWithValue("@p12", st_CJ.Text.Trim());
 						DbHelper.connection.Open();
 						int n = myCommad.ExecuteNonQuery();
-						DbHelper.connection.Close();
 
 						if(n>0)
 						{
@@ -655,6 +654,10 @@ namespace StudentMangerSys
 					catch(Exception ex)
 					{
 						MessageBox.Show(ex.ToString(), "错误");
+					}
+					finally
+					{
+						DbHelper.connection.Close();
 					}
 				}
 			}

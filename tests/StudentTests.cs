@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -12,13 +13,18 @@ namespace StudentMangerSys.Tests
             Ui.FreshStart();
         }
 
-        static void AddStudent(string number, string name, string major)
+        static List<string> EnterStudent(string number, string name, string major)
         {
             Ui.Menu("学生信息录入ToolStripMenuItem");
             Form form = StudentMangerSys.AddStudent.GetInstanse();
             Ui.Fill(form, "st_number", number, "st_name", name, "s_name", major, "s_classname", "一班", "s_number", "110",
                 "s_class", "一中", "st_tell", "139", "st_address", "北京", "s_qq", "10000", "st_CJ", "560");
-            Assert.Equal(new[] { "成功添加了一条记录" }, Ui.Click(form, "InputnewStu"));
+            return Ui.Click(form, "InputnewStu");
+        }
+
+        static void AddStudent(string number, string name, string major)
+        {
+            Assert.Equal(new[] { "成功添加了一条记录" }, EnterStudent(number, name, major));
         }
 
         static void AddGrade(string number, string subject, string total)
@@ -43,6 +49,14 @@ namespace StudentMangerSys.Tests
             Ui.Fill(form, "select_class", "数学");
             Assert.Empty(Ui.Click(form, "SelectStuClass"));
             Assert.Equal(new object[] { "李四" }, Ui.Column(form, "姓名"));
+        }
+
+        [Fact]
+        public void RefusedStudentNumberLeavesTheEntryWindowWorking()
+        {
+            AddStudent("1001", "张三", "计算机");
+            Assert.NotEqual("成功添加了一条记录", Assert.Single(EnterStudent("1001", "张三", "计算机")));
+            AddStudent("1002", "李四", "数学");
         }
 
         [Fact]
