@@ -65,7 +65,7 @@ public class AddGrade : System.Windows.Forms.Form
 		private void AddGrade_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -41,7 +41,7 @@ namespace StudentMangerSys
         private void InputnewStu_Click(object sender, EventArgs e)
         {
             //检查输入
-            if (s_name.Text == "" || s_form.Text == "" || s_condetion.Text == "")
+            if (s_name.Text == "" || s_form.Text == "" || s_condetion.Text == "" || s_level.Text == "" || s_pay.Text == "")
             {
                 MessageBox.Show("请输入内容!");
                 return;
@@ -107,9 +107,9 @@ namespace StudentMangerSys
         private void AddScholarship_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.Visible = false;
-            // Cancelling the close keeps this form undisposed, so the instance GetInstanse hands
-            // out stays reusable and the next call can show it again.
-            e.Cancel = true;
+            // Cancelling a user's close keeps this form undisposed, so the instance GetInstanse
+            // hands out stays reusable; the program's exit and Windows shutdown still close it.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
     }
 }

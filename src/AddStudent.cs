@@ -602,10 +602,16 @@ namespace StudentMangerSys
 					try
 					{
 						string t1,t2;
+						DateTime date;
 						// Dates are sent as year-month-day text from the combo values, for example
-						// 2015, 9 and 1 give "2015-9-1".
+						// 2015, 9 and 1 give "2015-9-1"; a date left unchosen or past the month's end is refused.
 						t1=y1.Text+"-"+m1.Text+"-"+d1.Text;
 						t2=y2.Text+"-"+m2.Text+"-"+d2.Text;
+						if(!DateTime.TryParseExact(t1,"yyyy-M-d",null,System.Globalization.DateTimeStyles.None,out date)||!DateTime.TryParseExact(t2,"yyyy-M-d",null,System.Globalization.DateTimeStyles.None,out date))
+						{
+							MessageBox.Show("日期选择有错误，请检查!");
+							return;
+						}
 
 						string sql;
 
@@ -687,9 +693,9 @@ namespace StudentMangerSys
 		private void AddStudent_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			// Cancelling the close keeps the single instance undisposed. If this form were allowed
-			// to close, GetInstanse would keep handing out a disposed form.
-			e.Cancel=true;
+			// Cancelling a user's close keeps the single instance undisposed, so GetInstanse never
+			// hands out a disposed form; the program's exit and Windows shutdown still close it.
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 	}
 }

@@ -59,7 +59,7 @@ public class Add_student_Scholarship : System.Windows.Forms.Form
 		private void Add_student_Scholarship_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -71,11 +71,11 @@ public class Login : System.Windows.Forms.Form
 		}
 
 		/// <summary>
-		/// 首次启动时关闭即退出程序；重新登入时只隐藏本窗口，并启用主窗体
+		/// 首次启动时关闭即退出程序；重新登入时用户关闭只隐藏本窗口，并启用主窗体；关机时照常关闭
 		/// </summary>
 		private void Login_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			if(LoginUser.user!="")
+			if(LoginUser.user!=""&&e.CloseReason==CloseReason.UserClosing)
 			{
 				this.Visible=false;
 				e.Cancel=true;

@@ -698,10 +698,8 @@ namespace StudentMangerSys
             }
             else
             {
-                // On Yes this form is disposed, then the Login instance is disposed too, so the
+                // On Yes this form goes on closing, and the Login instance is disposed, so the
                 // shared Login window does not outlive the main window.
-                this.Dispose();
-                this.Close();
                 Login.GetInstance().Dispose();
                 Login.GetInstance().Close();
             }

@@ -75,7 +75,7 @@ public class RegistForm : System.Windows.Forms.Form
 		private void RegistForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -57,7 +57,7 @@ public class SelectGrade : System.Windows.Forms.Form
 		private void SelectGrade_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -298,7 +298,7 @@ namespace StudentMangerSys
 		private void SelectStudent_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 

@@ -206,7 +206,7 @@ namespace StudentMangerSys
 		private void Select_HJ_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		
 		}
 	}

@@ -108,9 +108,9 @@ namespace  StudentMangerSys
 			// returning it.
 			this.Visible = false;
 
-			// 不释放该窗体；即退出时不关闭该窗体
+			// 用户关闭时不释放该窗体；程序退出或关机时才关闭该窗体
 			// Close方法实际上使关闭按钮事件被触发，该行代码告诉Close方法该事件不被处理
-			e.Cancel = true; 
+			e.Cancel = e.CloseReason == CloseReason.UserClosing; 
 		}
 
 		#region Windows 窗体设计器生成的代码

@@ -69,7 +69,7 @@ public class UpdateGrad : System.Windows.Forms.Form
 		private void UpdateGrad_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -74,7 +74,7 @@ public class UpdatePassword : System.Windows.Forms.Form
 		private void UpdatePassword_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 			MainForm.GetInstanse().Enabled=true;
 		}
 

@@ -63,7 +63,7 @@ public class select_StudentScore : System.Windows.Forms.Form
 					DataSet ds=new DataSet();
 					ds.Clear();
 					sda.Fill(ds,"score");
-					if(ds.Tables[0].Rows[0]==null)
+					if(ds.Tables[0].Rows.Count==0)
 					{
 						MessageBox.Show("输入有错误");
 						
@@ -85,7 +85,7 @@ public class select_StudentScore : System.Windows.Forms.Form
 					DataSet ds=new DataSet();
 					ds.Clear();
 					sda.Fill(ds,"score");
-					if(ds.Tables[0].Rows[0]==null)
+					if(ds.Tables[0].Rows.Count==0)
 					{
 						MessageBox.Show("输入有错误");
 					}
@@ -116,7 +116,7 @@ public class select_StudentScore : System.Windows.Forms.Form
 		private void select_StudentScore_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -77,18 +77,20 @@ public class select_scholarship_student:System.Windows.Forms.Form
 		}
 
 		/// <summary>
-		/// Searches by exact amount. The text is passed as entered, without a numeric check, so the
-		/// database decides how to compare it with Pay.
+		/// Searches by exact amount. Only a whole number is searched for, as Pay holds one.
 		/// </summary>
 		private void Selectstu_id_Click(object sender, System.EventArgs e)
 		{
+			int pay;
 			if(s_pay.Text.Trim()=="")
 				MessageBox.Show("该输入框不能为空!");
+			else if(!int.TryParse(s_pay.Text.Trim(),out pay))
+				MessageBox.Show("金额必须为数字!");
 			else
 			{
 				string strSql="select ScholarshipName as '奖学金名称', Form as '奖学金来源', [Level] as '等级',Pay as '金额', Condition as '获奖条件',num as '人数' from Scholarship where Pay=@Pay";
 				SqlDataAdapter sda=new SqlDataAdapter(strSql,DbHelper.connection);
-				sda.SelectCommand.Parameters.AddWithValue("@Pay",s_pay.Text.Trim());
+				sda.SelectCommand.Parameters.AddWithValue("@Pay",pay);
 				DataSet ds=new DataSet();
 				sda.Fill(ds,"Scholarship");
 				UpdStuGrdDg.DataSource=ds.Tables[0];
@@ -133,7 +135,7 @@ public class select_scholarship_student:System.Windows.Forms.Form
 		private void select_scholarship_student_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -61,7 +61,7 @@ public class select_subject : System.Windows.Forms.Form
 					DataSet ds=new DataSet();
 					ds.Clear();
 					sda.Fill(ds,"Subject");
-					if(ds.Tables[0].Rows[0]==null)
+					if(ds.Tables[0].Rows.Count==0)
 					{
 						MessageBox.Show("输入有错误");
 						
@@ -104,7 +104,7 @@ public class select_subject : System.Windows.Forms.Form
 					DataSet ds=new DataSet();
 					ds.Clear();
 					sda.Fill(ds,"Subject");
-					if(ds.Tables[0].Rows[0]==null)
+					if(ds.Tables[0].Rows.Count==0)
 					{
 						MessageBox.Show("输入有错误");
 						
@@ -157,7 +157,7 @@ public class select_subject : System.Windows.Forms.Form
 		private void select_subject_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 		protected override void Dispose(bool disposing)

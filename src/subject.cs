@@ -233,6 +233,7 @@ namespace StudentMangerSys
 
 		private void InputnewStu_Click(object sender, System.EventArgs e)
 		{
+			int hours,term;
 			// Course name and major must not be empty. Hours and term are checked separately
 			// below.
 			if(st_name.Text==""||st_s1.Text=="" )
@@ -240,7 +241,7 @@ namespace StudentMangerSys
 				MessageBox.Show("不能为空，请输入后查询!");
 				return;
 			}
-			else if(int.Parse(s_hourse.Text)<0||int.Parse(grade.Text)<0)
+			else if(!int.TryParse(s_hourse.Text,out hours)||!int.TryParse(grade.Text,out term)||hours<0||term<0)
 			{
 				MessageBox.Show("学时跟课时不能为负数，请检查输入的内容!");
 				return;
@@ -257,11 +258,10 @@ namespace StudentMangerSys
 					cmd.Parameters.AddWithValue("@hours",s_hourse.Text.Trim());
 					cmd.Parameters.AddWithValue("@grade",grade.Text.Trim());
 					cmd.Parameters.AddWithValue("@spec",st_s1.Text.Trim());
-					// The shared connection is opened only for this insert and closed right after
-					// it.
+					// The shared connection is opened only for this insert, and the finally block
+					// closes it again, also when the insert fails.
 					DbHelper.connection.Open();
 					int count=cmd.ExecuteNonQuery();
-					DbHelper.connection.Close();
 					// Fields are cleared only when a row was written, so the input stays in place
 					// after a failure.
 					if(count>0)
@@ -280,6 +280,10 @@ namespace StudentMangerSys
 				catch(Exception eq)
 				{
 					MessageBox.Show(eq.ToString(),"错误");               
+				}
+				finally
+				{
+					DbHelper.connection.Close();
 				}
 			}
 				
@@ -307,7 +311,7 @@ this.Visible=false;		}
 		private void subject_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			this.Visible=false;
-			e.Cancel=true;
+			e.Cancel=e.CloseReason==CloseReason.UserClosing;
 		}
 
 	

@@ -20,7 +20,9 @@ namespace StudentMangerSys.Tests
             subject form = subject.GetInstanse();
             Ui.Fill(form, "st_name", "数据库", "s_hourse", "48", "grade", "2", "st_s1", "计算机");
             Assert.Equal(new[] { "成功添加了一条记录" }, Ui.Click(form, "InputnewStu"));
-            Ui.Fill(form, "st_name", "高数", "s_hourse", "64", "grade", "1", "st_s1", "数学");
+            Ui.Fill(form, "st_name", "高数", "s_hourse", "", "grade", "1", "st_s1", "数学");
+            Assert.Equal(new[] { "学时跟课时不能为负数，请检查输入的内容!" }, Ui.Click(form, "InputnewStu"));
+            Ui.Fill(form, "s_hourse", "64");
             Ui.Click(form, "InputnewStu");
 
             Assert.Equal(new object[] { "数据库", "高数" }, Ui.Column(Ui.New<subject_L>(), "课程名称"));
@@ -33,6 +35,10 @@ namespace StudentMangerSys.Tests
             Ui.Fill(query, "specaname", "计算机");
             Assert.Empty(Ui.Click(query, "Selectstu_id"));
             Assert.Equal(new object[] { "数据库" }, Ui.Column(query, "课程名称"));
+            Ui.Fill(query, "hourses", "99");
+            Assert.Equal(new[] { "输入有错误" }, Ui.Click(query, "SelectStuN"));
+            Ui.Fill(query, "specaname", "化学");
+            Assert.Equal(new[] { "输入有错误" }, Ui.Click(query, "Selectstu_id"));
         }
 
         [Fact]
@@ -78,6 +84,8 @@ namespace StudentMangerSys.Tests
             Ui.Fill(search, "s_form", "学校");
             Ui.Click(search, "SelectStuN");
             Assert.Equal(new object[] { "校奖学金" }, Ui.Column(search, "奖学金名称"));
+            Ui.Fill(search, "s_pay", "八千");
+            Assert.Equal(new[] { "金额必须为数字!" }, Ui.Click(search, "Selectstu_id"));
             Ui.Fill(search, "s_pay", "8000");
             Ui.Click(search, "Selectstu_id");
             Assert.Equal(new object[] { "国家奖学金" }, Ui.Column(search, "奖学金名称"));

@@ -18,7 +18,8 @@ namespace StudentMangerSys.Tests
             Ui.Menu("学生信息录入ToolStripMenuItem");
             Form form = StudentMangerSys.AddStudent.GetInstanse();
             Ui.Fill(form, "st_number", number, "st_name", name, "s_name", major, "s_classname", "一班", "s_number", "110",
-                "s_class", "一中", "st_tell", "139", "st_address", "北京", "s_qq", "10000", "st_CJ", "560");
+                "s_class", "一中", "st_tell", "139", "st_address", "北京", "s_qq", "10000", "st_CJ", "560",
+                "y1", "2015", "m1", "9", "d1", "1", "y2", "2000", "m2", "2", "d2", "29");
             return Ui.Click(form, "InputnewStu");
         }
 
@@ -114,6 +115,11 @@ namespace StudentMangerSys.Tests
             Ui.Fill(rank, "order1", "降序");
             Ui.Click(rank, "button1");
             Assert.Equal(new object[] { "1002", "1001" }, Ui.Column(rank, "学号"));
+            Ui.Fill(rank, "order2", "");
+            Assert.Equal(new[] { "输入有错误" }, Ui.Click(rank, "button1"));
+            Ui.Fill(rank, "order1", "升序");
+            Assert.Equal(new[] { "输入有错误" }, Ui.Click(rank, "button1"));
+            Ui.Fill(rank, "order1", "降序", "order2", "数据库");
 
             Ui.Menu("更新学生成绩ToolStripMenuItem");
             UpdateGrad change = UpdateGrad.GetInstanse();

@@ -85,6 +85,22 @@ namespace StudentMangerSys.Tests
         }
 
         [Fact]
+        public void WindowsHideWhenTheUserClosesThemAndLetShutdownThrough()
+        {
+            Form[] forms = { Login.GetInstance(), UpdatePassword.GetInstanse(), RegistForm.GetInstanse(), AddStudent.GetInstanse(),
+                SelectStudent.GetInstanse(), update.GetInstanse(), SelectGrade.GetInstanse(), AddGrade.GetInstanse(),
+                UpdateGrad.GetInstanse(), select_StudentScore.GetInstanse(), subject.GetInstanse(), subject_L.GetInstanse(),
+                select_subject.GetInstanse(), class_ll.GetInstanse(), add_class.GetInstanse(), select_class.GetInstanse(),
+                AddScholarship.GetInstanse(), Select_Scholarship.GetInstanse(), select_scholarship_student.GetInstanse(),
+                Select_HJ.GetInstanse(), Add_student_Scholarship.GetInstanse() };
+            foreach (Form form in forms)
+            {
+                Assert.False(Ui.Closes(form, CloseReason.UserClosing), form.Name);
+                Assert.True(Ui.Closes(form, CloseReason.WindowsShutDown), form.Name);
+            }
+        }
+
+        [Fact]
         public void ExitItemAsksBeforeClosing()
         {
             Assert.Equal(new[] { "您确认要退出？" }, Ui.Menu("退出ToolStripMenuItem1"));

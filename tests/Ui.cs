@@ -80,6 +80,14 @@ namespace StudentMangerSys.Tests
             return values;
         }
 
+        /// <summary>Raises the window's FormClosing for the reason; true when the close may go on.</summary>
+        public static bool Closes(Form form, CloseReason reason)
+        {
+            FormClosingEventArgs e = new FormClosingEventArgs(reason, false);
+            typeof(Form).GetMethod("OnFormClosing", Members).Invoke(form, new object[] { e });
+            return !e.Cancel;
+        }
+
         /// <summary>A newly made window, for those that read the database only when made.</summary>
         public static T New<T>()
         {
