@@ -47,9 +47,9 @@ public class Login : System.Windows.Forms.Form
 			}
 			LoginUser.user=username.Text.Trim();
 			LoginUser.pwd=password.Text;
-			LoginUser.php=users.Rows[0][0].ToString();
+			LoginUser.role=users.Rows[0][0].ToString();
 			MainForm main=MainForm.GetInstanse();
-			main.toolStripStatusLabel1.Text="欢迎进入学生管理系统："+LoginUser.user+" 身份："+LoginUser.php;
+			main.toolStripStatusLabel1.Text="欢迎进入学生管理系统："+LoginUser.user+" 身份："+LoginUser.role;
 			// 学员点击过的菜单项已被禁用，新用户登录时重新启用
 			main.学生信息录入ToolStripMenuItem.Enabled=true;
 			main.更新学生信息ToolStripMenuItem.Enabled=true;

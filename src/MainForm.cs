@@ -33,11 +33,11 @@ namespace StudentMangerSys
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.XGMMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.系统管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.修改密码ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.重新登入ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.添加用户ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.退出ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.退出ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.学生信息管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.学生信息录入ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.学生信息查询ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -51,14 +51,14 @@ namespace StudentMangerSys
             this.基本课程设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.课程浏览ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.查询课程ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.学籍管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.班级管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.班级浏览ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.添加班级ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.班级查询ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.奖惩管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.奖学金设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.查看奖学金的类别ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.查找奖学金ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.查看获奖情况ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.授予奖学金ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.帮助ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -73,11 +73,11 @@ namespace StudentMangerSys
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ToolStripMenuItem,
+            this.系统管理ToolStripMenuItem,
             this.学生信息管理ToolStripMenuItem,
             this.学生成绩管理ToolStripMenuItem,
             this.课程管理ToolStripMenuItem,
-            this.学籍管理ToolStripMenuItem,
+            this.班级管理ToolStripMenuItem,
             this.奖惩管理ToolStripMenuItem,
             this.帮助ToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -86,24 +86,24 @@ namespace StudentMangerSys
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // ToolStripMenuItem
+            // 系统管理ToolStripMenuItem
             // 
-            this.ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.XGMMToolStripMenuItem,
+            this.系统管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.修改密码ToolStripMenuItem,
             this.重新登入ToolStripMenuItem,
             this.添加用户ToolStripMenuItem,
-            this.退出ToolStripMenuItem1});
-            this.ToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("ToolStripMenuItem.Image")));
-            this.ToolStripMenuItem.Name = "ToolStripMenuItem";
-            this.ToolStripMenuItem.Size = new System.Drawing.Size(84, 21);
-            this.ToolStripMenuItem.Text = "系统管理";
+            this.退出ToolStripMenuItem});
+            this.系统管理ToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("系统管理ToolStripMenuItem.Image")));
+            this.系统管理ToolStripMenuItem.Name = "系统管理ToolStripMenuItem";
+            this.系统管理ToolStripMenuItem.Size = new System.Drawing.Size(84, 21);
+            this.系统管理ToolStripMenuItem.Text = "系统管理";
             // 
-            // XGMMToolStripMenuItem
+            // 修改密码ToolStripMenuItem
             // 
-            this.XGMMToolStripMenuItem.Name = "XGMMToolStripMenuItem";
-            this.XGMMToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
-            this.XGMMToolStripMenuItem.Text = "修改密码";
-            this.XGMMToolStripMenuItem.Click += new System.EventHandler(this.修改密码ToolStripMenuItem_Click);
+            this.修改密码ToolStripMenuItem.Name = "修改密码ToolStripMenuItem";
+            this.修改密码ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.修改密码ToolStripMenuItem.Text = "修改密码";
+            this.修改密码ToolStripMenuItem.Click += new System.EventHandler(this.修改密码ToolStripMenuItem_Click);
             // 
             // 重新登入ToolStripMenuItem
             // 
@@ -119,12 +119,12 @@ namespace StudentMangerSys
             this.添加用户ToolStripMenuItem.Text = "添加用户";
             this.添加用户ToolStripMenuItem.Click += new System.EventHandler(this.添加用户ToolStripMenuItem_Click);
             // 
-            // 退出ToolStripMenuItem1
+            // 退出ToolStripMenuItem
             // 
-            this.退出ToolStripMenuItem1.Name = "退出ToolStripMenuItem1";
-            this.退出ToolStripMenuItem1.Size = new System.Drawing.Size(124, 22);
-            this.退出ToolStripMenuItem1.Text = "退出";
-            this.退出ToolStripMenuItem1.Click += new System.EventHandler(this.退出ToolStripMenuItem1_Click);
+            this.退出ToolStripMenuItem.Name = "退出ToolStripMenuItem";
+            this.退出ToolStripMenuItem.Size = new System.Drawing.Size(124, 22);
+            this.退出ToolStripMenuItem.Text = "退出";
+            this.退出ToolStripMenuItem.Click += new System.EventHandler(this.退出ToolStripMenuItem_Click);
             // 
             // 学生信息管理ToolStripMenuItem
             // 
@@ -230,16 +230,16 @@ namespace StudentMangerSys
             this.查询课程ToolStripMenuItem.Text = "查询课程";
             this.查询课程ToolStripMenuItem.Click += new System.EventHandler(this.查询课程ToolStripMenuItem_Click);
             // 
-            // 学籍管理ToolStripMenuItem
+            // 班级管理ToolStripMenuItem
             // 
-            this.学籍管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.班级管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.班级浏览ToolStripMenuItem,
             this.添加班级ToolStripMenuItem,
             this.班级查询ToolStripMenuItem});
-            this.学籍管理ToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("学籍管理ToolStripMenuItem.Image")));
-            this.学籍管理ToolStripMenuItem.Name = "学籍管理ToolStripMenuItem";
-            this.学籍管理ToolStripMenuItem.Size = new System.Drawing.Size(84, 21);
-            this.学籍管理ToolStripMenuItem.Text = "班级管理";
+            this.班级管理ToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("班级管理ToolStripMenuItem.Image")));
+            this.班级管理ToolStripMenuItem.Name = "班级管理ToolStripMenuItem";
+            this.班级管理ToolStripMenuItem.Size = new System.Drawing.Size(84, 21);
+            this.班级管理ToolStripMenuItem.Text = "班级管理";
             // 
             // 班级浏览ToolStripMenuItem
             // 
@@ -284,18 +284,18 @@ namespace StudentMangerSys
             // 查看奖学金的类别ToolStripMenuItem
             // 
             this.查看奖学金的类别ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1});
+            this.查找奖学金ToolStripMenuItem});
             this.查看奖学金的类别ToolStripMenuItem.Name = "查看奖学金的类别ToolStripMenuItem";
             this.查看奖学金的类别ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
             this.查看奖学金的类别ToolStripMenuItem.Text = "浏览奖学金的类别";
             this.查看奖学金的类别ToolStripMenuItem.Click += new System.EventHandler(this.查看奖学金的类别ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // 查找奖学金ToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(136, 22);
-            this.toolStripMenuItem1.Text = "查找奖学金";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.查找奖学金ToolStripMenuItem.Name = "查找奖学金ToolStripMenuItem";
+            this.查找奖学金ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.查找奖学金ToolStripMenuItem.Text = "查找奖学金";
+            this.查找奖学金ToolStripMenuItem.Click += new System.EventHandler(this.查找奖学金ToolStripMenuItem_Click);
             // 
             // 查看获奖情况ToolStripMenuItem
             // 
@@ -385,8 +385,8 @@ namespace StudentMangerSys
         internal System.Windows.Forms.ToolStripMenuItem 学生信息录入ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 学生信息查询ToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem 更新学生信息ToolStripMenuItem;         
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem XGMMToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 系统管理ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 修改密码ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 重新登入ToolStripMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip1;
         internal System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
@@ -404,15 +404,15 @@ namespace StudentMangerSys
         internal System.Windows.Forms.ToolStripMenuItem 添加班级ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 班级查询ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 查询课程ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 学籍管理ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 班级管理ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 奖惩管理ToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem 奖学金设置ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 查看奖学金的类别ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 查看获奖情况ToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem 授予奖学金ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 查找奖学金ToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem 添加用户ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem 退出ToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem 退出ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 查看成绩排名ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 帮助ToolStripMenuItem;
 
@@ -450,14 +450,14 @@ namespace StudentMangerSys
             this.toolStripStatusLabel2.Text = date+time;
             // Shows the signed-in name and role from LoginUser, which has to be filled before the
             // form loads.
-            this.toolStripStatusLabel1.Text = "欢迎进入学生管理系统："+LoginUser.user+" 身份："+LoginUser.php;
+            this.toolStripStatusLabel1.Text = "欢迎进入学生管理系统："+LoginUser.user+" 身份："+LoginUser.role;
         }
 
         private void 学生信息录入ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Students are refused on the first click: the item is disabled and nothing opens. The
             // role check runs again on each click, because the item starts enabled for every user.
-            if (LoginUser.php == "学员")
+            if (LoginUser.role == "学员")
             {
                 MainForm.GetInstanse().学生信息录入ToolStripMenuItem.Enabled = false;
                 return;
@@ -477,7 +477,7 @@ namespace StudentMangerSys
         {
             // Same student-role gate as new student entry: the first click disables the item and
             // returns.
-            if(LoginUser.php=="学员")
+            if(LoginUser.role=="学员")
             {
                 MainForm.GetInstanse().更新学生信息ToolStripMenuItem.Enabled = false;
                     return;
@@ -531,7 +531,7 @@ namespace StudentMangerSys
 
         private void 添加用户ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (LoginUser.php == "学员")
+            if (LoginUser.role == "学员")
             {
                 MainForm.GetInstanse().添加用户ToolStripMenuItem.Enabled = false;
                 return;
@@ -540,7 +540,7 @@ namespace StudentMangerSys
             RegistForm.GetInstanse().Show();
         }
 
-        private void 退出ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("您确认要退出？", "确认", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 this.Close();
@@ -552,7 +552,7 @@ namespace StudentMangerSys
         /// </summary>
         private void 学生成绩录入ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (LoginUser.php == "学员")
+            if (LoginUser.role == "学员")
             {
                 MainForm.GetInstanse().学生成绩录入ToolStripMenuItem.Enabled = false;
                 return;
@@ -569,7 +569,7 @@ namespace StudentMangerSys
 
         private void 更新学生成绩ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (LoginUser.php == "学员")
+            if (LoginUser.role == "学员")
             {
                 MainForm.GetInstanse().更新学生成绩ToolStripMenuItem.Enabled = false;
                 return;
@@ -583,7 +583,7 @@ namespace StudentMangerSys
         /// </summary>
         private void 基本课程设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-             if (LoginUser.php == "学员")
+             if (LoginUser.role == "学员")
             {
                 MainForm.GetInstanse().基本课程设置ToolStripMenuItem.Enabled = false;
                 return;
@@ -608,7 +608,7 @@ namespace StudentMangerSys
         /// </summary>
         private void 添加班级ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-             if (LoginUser.php == "学员")
+             if (LoginUser.role == "学员")
             {
                 MainForm.GetInstanse().添加班级ToolStripMenuItem.Enabled = false;
                 return;
@@ -636,7 +636,7 @@ namespace StudentMangerSys
         private void 奖学金设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //如果是学员权限，禁用此菜单项
-            if (LoginUser.php == "学员")
+            if (LoginUser.role == "学员")
             {
                 MainForm.GetInstanse().奖学金设置ToolStripMenuItem.Enabled = false;
                 return;
@@ -661,7 +661,7 @@ namespace StudentMangerSys
         /// <summary>
         /// Handler for the 查找奖学金 item nested under the scholarship category menu.
         /// </summary>
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 查找奖学金ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             select_scholarship_student.GetInstanse().Visible = true;
             select_scholarship_student.GetInstanse().Show();
@@ -670,7 +670,7 @@ namespace StudentMangerSys
         private void 授予奖学金ToolStripMenuItem_Click(object sender, EventArgs e)
         {
               //如果是学员权限，禁用此菜单项
-            if (LoginUser.php == "学员")
+            if (LoginUser.role == "学员")
             {
                 MainForm.GetInstanse().授予奖学金ToolStripMenuItem.Enabled = false;
                 return;
@@ -686,7 +686,7 @@ namespace StudentMangerSys
         }
 
         /// <summary>
-        /// Asked on every close, including the title-bar button and 退出ToolStripMenuItem1_Click,
+        /// Asked on every close, including the title-bar button and 退出ToolStripMenuItem_Click,
         /// which has already asked once; answering No sets Cancel and keeps the window open.
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)//主窗体的关闭事件
@@ -720,7 +720,7 @@ namespace StudentMangerSys
         //定义登录所需要的数据
         public static string user = string.Empty;
         public static string pwd = string.Empty;
-        public static string php = string.Empty;
+        public static string role = string.Empty;
 
     }
 

@@ -79,7 +79,7 @@ namespace StudentMangerSys.Tests
 
             Assert.Equal(new object[] { "国家", "学校" }, Ui.Column(Ui.New<Select_Scholarship>(), "奖学金来源"));
 
-            Ui.Menu("toolStripMenuItem1");
+            Ui.Menu("查找奖学金ToolStripMenuItem");
             select_scholarship_student search = select_scholarship_student.GetInstanse();
             Ui.Fill(search, "s_form", "学校");
             Ui.Click(search, "SelectStuN");

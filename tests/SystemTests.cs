@@ -27,7 +27,7 @@ namespace StudentMangerSys.Tests
             Assert.Equal(new[] { "用户名和密码不能为空!" }, Ui.SignIn("admin", ""));
             Assert.Equal("admin", LoginUser.user);
             Assert.Equal("admin", LoginUser.pwd);
-            Assert.Equal("管理员", LoginUser.php);
+            Assert.Equal("管理员", LoginUser.role);
         }
 
         [Fact]
@@ -49,7 +49,7 @@ namespace StudentMangerSys.Tests
         [Fact]
         public void ChangedPasswordSignsInAndTheOldOneNot()
         {
-            Ui.Menu("XGMMToolStripMenuItem");
+            Ui.Menu("修改密码ToolStripMenuItem");
             UpdatePassword form = UpdatePassword.GetInstanse();
             Ui.Fill(form, "oldpwd", "bad", "newpwd", "abc", "repwd", "abc");
             Assert.Equal(new[] { "原密码错误!" }, Ui.Click(form, "OkButton"));
@@ -77,7 +77,7 @@ namespace StudentMangerSys.Tests
             Assert.NotEqual("成功添加了一个用户", Assert.Single(Ui.Click(form, "AddButton")));
 
             Assert.Empty(Ui.SignIn("stu", "1"));
-            Assert.Equal("学员", LoginUser.php);
+            Assert.Equal("学员", LoginUser.role);
             AddStudent.GetInstanse().Visible = false;
             Ui.Menu("学生信息录入ToolStripMenuItem");
             Assert.False(MainForm.GetInstanse().学生信息录入ToolStripMenuItem.Enabled);
@@ -103,7 +103,7 @@ namespace StudentMangerSys.Tests
         [Fact]
         public void ExitItemAsksBeforeClosing()
         {
-            Assert.Equal(new[] { "您确认要退出？" }, Ui.Menu("退出ToolStripMenuItem1"));
+            Assert.Equal(new[] { "您确认要退出？" }, Ui.Menu("退出ToolStripMenuItem"));
             Assert.True(MainForm.GetInstanse().Visible);
         }
     }
