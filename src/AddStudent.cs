@@ -14,7 +14,7 @@ namespace StudentMangerSys
 		private System.Windows.Forms.TextBox st_tell;
 		private System.Windows.Forms.TextBox st_number;
 		private System.Windows.Forms.TextBox st_address;
-		private System.Windows.Forms.TextBox s_class;
+		private System.Windows.Forms.TextBox s_school;
 		private System.Windows.Forms.TextBox st_name;
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label label6;
@@ -30,13 +30,13 @@ namespace StudentMangerSys
 		private System.Windows.Forms.TextBox st_CJ;
 		private System.Windows.Forms.Label label9;
 		private System.Windows.Forms.TextBox s_classname;
-		private System.Windows.Forms.TextBox s_name;
+		private System.Windows.Forms.TextBox s_spec;
 		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.TextBox s_number;
+		private System.Windows.Forms.TextBox s_idno;
 		private System.Windows.Forms.Label label10;
 		private System.Windows.Forms.Label label11;
 		private System.Windows.Forms.TextBox s_qq;
-		private System.Windows.Forms.ComboBox cboDay;
+		private System.Windows.Forms.ComboBox cboSex;
 		private System.Windows.Forms.Label label15;
 		private System.Windows.Forms.ComboBox d2;
 		private System.Windows.Forms.Label label16;
@@ -106,7 +106,7 @@ namespace StudentMangerSys
 			this.st_tell = new System.Windows.Forms.TextBox();
 			this.st_number = new System.Windows.Forms.TextBox();
 			this.st_address = new System.Windows.Forms.TextBox();
-			this.s_class = new System.Windows.Forms.TextBox();
+			this.s_school = new System.Windows.Forms.TextBox();
 			this.st_name = new System.Windows.Forms.TextBox();
 			this.label5 = new System.Windows.Forms.Label();
 			this.label6 = new System.Windows.Forms.Label();
@@ -129,14 +129,14 @@ namespace StudentMangerSys
 			this.m1 = new System.Windows.Forms.ComboBox();
 			this.label12 = new System.Windows.Forms.Label();
 			this.y1 = new System.Windows.Forms.ComboBox();
-			this.cboDay = new System.Windows.Forms.ComboBox();
+			this.cboSex = new System.Windows.Forms.ComboBox();
 			this.label11 = new System.Windows.Forms.Label();
 			this.s_qq = new System.Windows.Forms.TextBox();
-			this.s_number = new System.Windows.Forms.TextBox();
+			this.s_idno = new System.Windows.Forms.TextBox();
 			this.label10 = new System.Windows.Forms.Label();
 			this.label9 = new System.Windows.Forms.Label();
 			this.s_classname = new System.Windows.Forms.TextBox();
-			this.s_name = new System.Windows.Forms.TextBox();
+			this.s_spec = new System.Windows.Forms.TextBox();
 			this.label1 = new System.Windows.Forms.Label();
 			this.st_CJ = new System.Windows.Forms.TextBox();
 			this.number = new System.Windows.Forms.Label();
@@ -192,12 +192,12 @@ namespace StudentMangerSys
 			this.st_address.Size = new System.Drawing.Size(112, 21);
 			this.st_address.TabIndex = 42;
 			// 
-			// s_class
+			// s_school
 			// 
-			this.s_class.Location = new System.Drawing.Point(88, 132);
-			this.s_class.Name = "s_class";
-			this.s_class.Size = new System.Drawing.Size(112, 21);
-			this.s_class.TabIndex = 37;
+			this.s_school.Location = new System.Drawing.Point(88, 132);
+			this.s_school.Name = "s_school";
+			this.s_school.Size = new System.Drawing.Size(112, 21);
+			this.s_school.TabIndex = 37;
 			// 
 			// st_name
 			// 
@@ -284,15 +284,15 @@ namespace StudentMangerSys
 			this.groupBox1.Controls.Add(this.m1);
 			this.groupBox1.Controls.Add(this.label12);
 			this.groupBox1.Controls.Add(this.y1);
-			this.groupBox1.Controls.Add(this.cboDay);
+			this.groupBox1.Controls.Add(this.cboSex);
 			this.groupBox1.Controls.Add(this.label11);
 			this.groupBox1.Controls.Add(this.s_qq);
-			this.groupBox1.Controls.Add(this.s_number);
+			this.groupBox1.Controls.Add(this.s_idno);
 			this.groupBox1.Controls.Add(this.st_name);
 			this.groupBox1.Controls.Add(this.label10);
 			this.groupBox1.Controls.Add(this.label9);
 			this.groupBox1.Controls.Add(this.s_classname);
-			this.groupBox1.Controls.Add(this.s_name);
+			this.groupBox1.Controls.Add(this.s_spec);
 			this.groupBox1.Controls.Add(this.label1);
 			this.groupBox1.Controls.Add(this.st_CJ);
 			this.groupBox1.Controls.Add(this.label4);
@@ -305,7 +305,7 @@ namespace StudentMangerSys
 			this.groupBox1.Controls.Add(this.st_address);
 			this.groupBox1.Controls.Add(this.st_number);
 			this.groupBox1.Controls.Add(this.label5);
-			this.groupBox1.Controls.Add(this.s_class);
+			this.groupBox1.Controls.Add(this.s_school);
 			this.groupBox1.Controls.Add(this.label7);
 			this.groupBox1.Controls.Add(this.label2);
 			this.groupBox1.Location = new System.Drawing.Point(36, 12);
@@ -417,17 +417,17 @@ namespace StudentMangerSys
 			this.y1.Size = new System.Drawing.Size(53, 20);
 			this.y1.TabIndex = 70;
 			// 
-			// cboDay
+			// cboSex
 			// 
-			this.cboDay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cboDay.FormattingEnabled = true;
-			this.cboDay.Items.AddRange(new object[] {
+			this.cboSex.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cboSex.FormattingEnabled = true;
+			this.cboSex.Items.AddRange(new object[] {
 														"男",
 														"女"});
-			this.cboDay.Location = new System.Drawing.Point(88, 88);
-			this.cboDay.Name = "cboDay";
-			this.cboDay.Size = new System.Drawing.Size(60, 20);
-			this.cboDay.TabIndex = 69;
+			this.cboSex.Location = new System.Drawing.Point(88, 88);
+			this.cboSex.Name = "cboSex";
+			this.cboSex.Size = new System.Drawing.Size(60, 20);
+			this.cboSex.TabIndex = 69;
 			// 
 			// label11
 			// 
@@ -445,12 +445,12 @@ namespace StudentMangerSys
 			this.s_qq.Size = new System.Drawing.Size(110, 21);
 			this.s_qq.TabIndex = 67;
 			// 
-			// s_number
+			// s_idno
 			// 
-			this.s_number.Location = new System.Drawing.Point(288, 89);
-			this.s_number.Name = "s_number";
-			this.s_number.Size = new System.Drawing.Size(110, 21);
-			this.s_number.TabIndex = 66;
+			this.s_idno.Location = new System.Drawing.Point(288, 89);
+			this.s_idno.Name = "s_idno";
+			this.s_idno.Size = new System.Drawing.Size(110, 21);
+			this.s_idno.TabIndex = 66;
 			// 
 			// label10
 			// 
@@ -477,12 +477,12 @@ namespace StudentMangerSys
 			this.s_classname.Size = new System.Drawing.Size(110, 21);
 			this.s_classname.TabIndex = 63;
 			// 
-			// s_name
+			// s_spec
 			// 
-			this.s_name.Location = new System.Drawing.Point(88, 53);
-			this.s_name.Name = "s_name";
-			this.s_name.Size = new System.Drawing.Size(112, 21);
-			this.s_name.TabIndex = 62;
+			this.s_spec.Location = new System.Drawing.Point(88, 53);
+			this.s_spec.Name = "s_spec";
+			this.s_spec.Size = new System.Drawing.Size(112, 21);
+			this.s_spec.TabIndex = 62;
 			// 
 			// label1
 			// 
@@ -542,7 +542,7 @@ namespace StudentMangerSys
 
 		private void AddStudent_Load(object sender, System.EventArgs e)
 		{
-			cboDay.SelectedIndex=0;//将性别设置为男
+			cboSex.SelectedIndex=0;//将性别设置为男
 
 			// Years run from 1970 to 2059, and days from 1 to 31 for every month. Because the form
 			// is only ever hidden, Load runs once and these lists are not filled twice.
@@ -572,8 +572,7 @@ namespace StudentMangerSys
 		public bool isnumeric(string str)
 		{
 		
-			char[] cn = new char[str.Length];
-			cn = str.ToCharArray();
+			char[] cn = str.ToCharArray();
 			for(int i=0;i<cn.Length;i++)
 			{
 				if (cn[i] >= '0' && cn[i] <= '9')
@@ -586,7 +585,7 @@ namespace StudentMangerSys
 		}
 			private void InputnewStu_Click(object sender, System.EventArgs e)
 		{
-			if (st_number.Text=="" || st_name.Text=="" || s_name.Text==""  || s_classname.Text=="" || s_number.Text==""||s_class.Text==""|| st_tell.Text==""||st_address.Text==""||s_qq.Text==""||st_CJ.Text=="")
+			if (st_number.Text=="" || st_name.Text=="" || s_spec.Text==""  || s_classname.Text=="" || s_idno.Text==""||s_school.Text==""|| st_tell.Text==""||st_address.Text==""||s_qq.Text==""||st_CJ.Text=="")
 			{
 				MessageBox.Show("输入框内的内容不允许为空，请检查!!");
 			}
@@ -621,11 +620,11 @@ namespace StudentMangerSys
 						SqlCommand myCommad = new SqlCommand(sql, DbHelper.connection);
 						myCommad.Parameters.AddWithValue("@p0", st_number.Text.Trim());
 						myCommad.Parameters.AddWithValue("@p1", st_name.Text.Trim());
-						myCommad.Parameters.AddWithValue("@p2", s_name.Text.Trim());
+						myCommad.Parameters.AddWithValue("@p2", s_spec.Text.Trim());
 						myCommad.Parameters.AddWithValue("@p3", s_classname.Text.Trim());
-						myCommad.Parameters.AddWithValue("@p4", cboDay.Text.Trim());//性别
-						myCommad.Parameters.AddWithValue("@p5", s_number.Text.Trim());
-						myCommad.Parameters.AddWithValue("@p6", s_class.Text.Trim());
+						myCommad.Parameters.AddWithValue("@p4", cboSex.Text.Trim());//性别
+						myCommad.Parameters.AddWithValue("@p5", s_idno.Text.Trim());
+						myCommad.Parameters.AddWithValue("@p6", s_school.Text.Trim());
 						myCommad.Parameters.AddWithValue("@p7", st_tell.Text.Trim());
 						myCommad.Parameters.AddWithValue("@p8", st_address.Text.Trim());
 						myCommad.Parameters.AddWithValue("@p9", s_qq.Text.Trim());
@@ -642,10 +641,10 @@ namespace StudentMangerSys
 							// over to the next entry.
 							st_number.Text="";
 							st_name.Text="";
-							s_name.Text="";
+							s_spec.Text="";
 							s_classname.Text="";
-							s_number.Text="";
-							s_class.Text="";
+							s_idno.Text="";
+							s_school.Text="";
 							st_tell.Text="";
 							st_address.Text="";
 							s_qq.Text="";
@@ -673,10 +672,10 @@ namespace StudentMangerSys
 		{
 			st_number.Text="";
 			st_name.Text="";
-			s_name.Text="";
+			s_spec.Text="";
 			s_classname.Text="";
-			s_number.Text="";
-			s_class.Text="";
+			s_idno.Text="";
+			s_school.Text="";
 			st_tell.Text="";
 			st_address.Text="";
 			s_qq.Text="";

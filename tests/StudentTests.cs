@@ -17,8 +17,8 @@ namespace StudentMangerSys.Tests
         {
             Ui.Menu("学生信息录入ToolStripMenuItem");
             Form form = StudentMangerSys.AddStudent.GetInstanse();
-            Ui.Fill(form, "st_number", number, "st_name", name, "s_name", major, "s_classname", "一班", "s_number", "110",
-                "s_class", "一中", "st_tell", "139", "st_address", "北京", "s_qq", "10000", "st_CJ", "560",
+            Ui.Fill(form, "st_number", number, "st_name", name, "s_spec", major, "s_classname", "一班", "s_idno", "110",
+                "s_school", "一中", "st_tell", "139", "st_address", "北京", "s_qq", "10000", "st_CJ", "560",
                 "y1", "2015", "m1", "9", "d1", "1", "y2", "2000", "m2", "2", "d2", "29");
             return Ui.Click(form, "InputnewStu");
         }
