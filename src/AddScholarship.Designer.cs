@@ -44,8 +44,8 @@ namespace StudentMangerSys
             this.label2 = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.InputnewStu = new System.Windows.Forms.Button();
-            this.ExitNStu = new System.Windows.Forms.Button();
             this.drawbackbutt = new System.Windows.Forms.Button();
+            this.ExitNStu = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
@@ -181,8 +181,8 @@ namespace StudentMangerSys
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.InputnewStu);
-            this.groupBox2.Controls.Add(this.ExitNStu);
             this.groupBox2.Controls.Add(this.drawbackbutt);
+            this.groupBox2.Controls.Add(this.ExitNStu);
             this.groupBox2.Location = new System.Drawing.Point(33, 174);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(461, 87);
@@ -198,23 +198,23 @@ namespace StudentMangerSys
             this.InputnewStu.Text = "录入";
             this.InputnewStu.Click += new System.EventHandler(this.InputnewStu_Click);
             // 
-            // ExitNStu
-            // 
-            this.ExitNStu.Location = new System.Drawing.Point(178, 38);
-            this.ExitNStu.Name = "ExitNStu";
-            this.ExitNStu.Size = new System.Drawing.Size(88, 24);
-            this.ExitNStu.TabIndex = 69;
-            this.ExitNStu.Text = "撤销";
-            this.ExitNStu.Click += new System.EventHandler(this.ExitNStu_Click);
-            // 
             // drawbackbutt
             // 
-            this.drawbackbutt.Location = new System.Drawing.Point(341, 38);
+            this.drawbackbutt.Location = new System.Drawing.Point(178, 38);
             this.drawbackbutt.Name = "drawbackbutt";
             this.drawbackbutt.Size = new System.Drawing.Size(88, 24);
-            this.drawbackbutt.TabIndex = 70;
-            this.drawbackbutt.Text = "退出";
+            this.drawbackbutt.TabIndex = 69;
+            this.drawbackbutt.Text = "撤销";
             this.drawbackbutt.Click += new System.EventHandler(this.drawbackbutt_Click);
+            // 
+            // ExitNStu
+            // 
+            this.ExitNStu.Location = new System.Drawing.Point(341, 38);
+            this.ExitNStu.Name = "ExitNStu";
+            this.ExitNStu.Size = new System.Drawing.Size(88, 24);
+            this.ExitNStu.TabIndex = 70;
+            this.ExitNStu.Text = "退出";
+            this.ExitNStu.Click += new System.EventHandler(this.ExitNStu_Click);
             // 
             // AddScholarship
             // 
@@ -249,8 +249,8 @@ namespace StudentMangerSys
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Button InputnewStu;
-        private System.Windows.Forms.Button ExitNStu;
         private System.Windows.Forms.Button drawbackbutt;
+        private System.Windows.Forms.Button ExitNStu;
         private System.Windows.Forms.ComboBox s_num;
         private System.Windows.Forms.ComboBox s_pay;
         private System.Windows.Forms.ComboBox s_level;

@@ -89,7 +89,7 @@ namespace StudentMangerSys
             }
         }
 
-        private void ExitNStu_Click(object sender, EventArgs e)
+        private void drawbackbutt_Click(object sender, EventArgs e)
         {
             this.s_name.Text = "";
             this.s_form.Text = "";
@@ -99,7 +99,7 @@ namespace StudentMangerSys
             this.s_num.Text = "";
         }
 
-        private void drawbackbutt_Click(object sender, EventArgs e)
+        private void ExitNStu_Click(object sender, EventArgs e)
         {
             Visible = false;
         }

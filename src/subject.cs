@@ -11,8 +11,8 @@ namespace StudentMangerSys
 	/// </summary>
 	public class subject : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.Button drawbackbutt;
 		private System.Windows.Forms.Button ExitNStu;
+		private System.Windows.Forms.Button drawbackbutt;
 		private System.Windows.Forms.Button InputnewStu;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.TextBox grade;
@@ -21,7 +21,7 @@ namespace StudentMangerSys
 		private System.Windows.Forms.TextBox s_hourse;
 		private System.Windows.Forms.Label name;
 		private System.Windows.Forms.TextBox st_name;
-		private System.Windows.Forms.TextBox st_s1;
+		private System.Windows.Forms.TextBox st_spec;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.GroupBox groupBox2;
 		/// <summary>
@@ -51,8 +51,8 @@ namespace StudentMangerSys
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(subject));
-			this.drawbackbutt = new System.Windows.Forms.Button();
 			this.ExitNStu = new System.Windows.Forms.Button();
+			this.drawbackbutt = new System.Windows.Forms.Button();
 			this.InputnewStu = new System.Windows.Forms.Button();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.grade = new System.Windows.Forms.TextBox();
@@ -61,30 +61,30 @@ namespace StudentMangerSys
 			this.s_hourse = new System.Windows.Forms.TextBox();
 			this.name = new System.Windows.Forms.Label();
 			this.st_name = new System.Windows.Forms.TextBox();
-			this.st_s1 = new System.Windows.Forms.TextBox();
+			this.st_spec = new System.Windows.Forms.TextBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.groupBox1.SuspendLayout();
 			this.groupBox2.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// drawbackbutt
-			// 
-			this.drawbackbutt.Location = new System.Drawing.Point(29, 129);
-			this.drawbackbutt.Name = "drawbackbutt";
-			this.drawbackbutt.Size = new System.Drawing.Size(88, 24);
-			this.drawbackbutt.TabIndex = 70;
-			this.drawbackbutt.Text = "退出";
-			this.drawbackbutt.Click += new System.EventHandler(this.drawbackbutt_Click);
-			// 
 			// ExitNStu
 			// 
-			this.ExitNStu.Location = new System.Drawing.Point(29, 76);
+			this.ExitNStu.Location = new System.Drawing.Point(29, 129);
 			this.ExitNStu.Name = "ExitNStu";
 			this.ExitNStu.Size = new System.Drawing.Size(88, 24);
-			this.ExitNStu.TabIndex = 69;
-			this.ExitNStu.Text = "撤销";
+			this.ExitNStu.TabIndex = 70;
+			this.ExitNStu.Text = "退出";
 			this.ExitNStu.Click += new System.EventHandler(this.ExitNStu_Click);
+			// 
+			// drawbackbutt
+			// 
+			this.drawbackbutt.Location = new System.Drawing.Point(29, 76);
+			this.drawbackbutt.Name = "drawbackbutt";
+			this.drawbackbutt.Size = new System.Drawing.Size(88, 24);
+			this.drawbackbutt.TabIndex = 69;
+			this.drawbackbutt.Text = "撤销";
+			this.drawbackbutt.Click += new System.EventHandler(this.drawbackbutt_Click);
 			// 
 			// InputnewStu
 			// 
@@ -103,7 +103,7 @@ namespace StudentMangerSys
 			this.groupBox1.Controls.Add(this.s_hourse);
 			this.groupBox1.Controls.Add(this.name);
 			this.groupBox1.Controls.Add(this.st_name);
-			this.groupBox1.Controls.Add(this.st_s1);
+			this.groupBox1.Controls.Add(this.st_spec);
 			this.groupBox1.Controls.Add(this.label2);
 			this.groupBox1.Location = new System.Drawing.Point(8, 22);
 			this.groupBox1.Name = "groupBox1";
@@ -158,12 +158,12 @@ namespace StudentMangerSys
 			this.st_name.Size = new System.Drawing.Size(112, 21);
 			this.st_name.TabIndex = 49;
 			// 
-			// st_s1
+			// st_spec
 			// 
-			this.st_s1.Location = new System.Drawing.Point(69, 147);
-			this.st_s1.Name = "st_s1";
-			this.st_s1.Size = new System.Drawing.Size(112, 21);
-			this.st_s1.TabIndex = 35;
+			this.st_spec.Location = new System.Drawing.Point(69, 147);
+			this.st_spec.Name = "st_spec";
+			this.st_spec.Size = new System.Drawing.Size(112, 21);
+			this.st_spec.TabIndex = 35;
 			// 
 			// label2
 			// 
@@ -176,8 +176,8 @@ namespace StudentMangerSys
 			// groupBox2
 			// 
 			this.groupBox2.Controls.Add(this.InputnewStu);
-			this.groupBox2.Controls.Add(this.ExitNStu);
 			this.groupBox2.Controls.Add(this.drawbackbutt);
+			this.groupBox2.Controls.Add(this.ExitNStu);
 			this.groupBox2.Location = new System.Drawing.Point(241, 22);
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox2.Size = new System.Drawing.Size(157, 193);
@@ -236,7 +236,7 @@ namespace StudentMangerSys
 			int hours,term;
 			// Course name and major must not be empty. Hours and term are checked separately
 			// below.
-			if(st_name.Text==""||st_s1.Text=="" )
+			if(st_name.Text==""||st_spec.Text=="" )
 			{
 				MessageBox.Show("不能为空，请输入后查询!");
 				return;
@@ -257,7 +257,7 @@ namespace StudentMangerSys
 					cmd.Parameters.AddWithValue("@name",st_name.Text.Trim());
 					cmd.Parameters.AddWithValue("@hours",s_hourse.Text.Trim());
 					cmd.Parameters.AddWithValue("@grade",grade.Text.Trim());
-					cmd.Parameters.AddWithValue("@spec",st_s1.Text.Trim());
+					cmd.Parameters.AddWithValue("@spec",st_spec.Text.Trim());
 					// The shared connection is opened only for this insert, and the finally block
 					// closes it again, also when the insert fails.
 					DbHelper.connection.Open();
@@ -270,7 +270,7 @@ namespace StudentMangerSys
 						st_name.Text="";
 						s_hourse.Text="";
 						grade.Text="";
-						st_s1.Text="";
+						st_spec.Text="";
 					}
 					else
 					{
@@ -289,16 +289,16 @@ namespace StudentMangerSys
 				
 			
 
-		private void ExitNStu_Click(object sender, System.EventArgs e)
+		private void drawbackbutt_Click(object sender, System.EventArgs e)
 		{
 			st_name.Text="";
 			s_hourse.Text="";
 			grade.Text="";
-			st_s1.Text="";
+			st_spec.Text="";
 		}	
 
 
-		private void drawbackbutt_Click(object sender, System.EventArgs e)
+		private void ExitNStu_Click(object sender, System.EventArgs e)
 		{
 this.Visible=false;		}
 

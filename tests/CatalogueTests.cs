@@ -18,9 +18,9 @@ namespace StudentMangerSys.Tests
         {
             Ui.Menu("基本课程设置ToolStripMenuItem");
             subject form = subject.GetInstanse();
-            Ui.Fill(form, "st_name", "数据库", "s_hourse", "48", "grade", "2", "st_s1", "计算机");
+            Ui.Fill(form, "st_name", "数据库", "s_hourse", "48", "grade", "2", "st_spec", "计算机");
             Assert.Equal(new[] { "成功添加了一条记录" }, Ui.Click(form, "InputnewStu"));
-            Ui.Fill(form, "st_name", "高数", "s_hourse", "", "grade", "1", "st_s1", "数学");
+            Ui.Fill(form, "st_name", "高数", "s_hourse", "", "grade", "1", "st_spec", "数学");
             Assert.Equal(new[] { "学时跟课时不能为负数，请检查输入的内容!" }, Ui.Click(form, "InputnewStu"));
             Ui.Fill(form, "s_hourse", "64");
             Ui.Click(form, "InputnewStu");
