@@ -24,11 +24,11 @@ namespace StudentMangerSys
 		private System.Windows.Forms.TextBox SelectStuName;
 		private System.Windows.Forms.Button SelectStuN;
 		private System.Windows.Forms.Button Exit;
-		private System.Windows.Forms.Button SelectStuClass;
+		private System.Windows.Forms.Button SelectStuSpec;
 		private System.Windows.Forms.DataGrid SelectStuDg;
 
 		private System.ComponentModel.IContainer components = null;
-		private System.Windows.Forms.TextBox select_class;
+		private System.Windows.Forms.TextBox select_spec;
 		private SelectStudent()
 		{
 			//
@@ -76,11 +76,11 @@ namespace StudentMangerSys
 			this.label2 = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
-			this.select_class = new System.Windows.Forms.TextBox();
+			this.select_spec = new System.Windows.Forms.TextBox();
 			this.Exit = new System.Windows.Forms.Button();
 			this.SelectStuName = new System.Windows.Forms.TextBox();
 			this.SelectStuN = new System.Windows.Forms.Button();
-			this.SelectStuClass = new System.Windows.Forms.Button();
+			this.SelectStuSpec = new System.Windows.Forms.Button();
 			this.groupBox2.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.SelectStuDg)).BeginInit();
 			this.groupBox1.SuspendLayout();
@@ -123,7 +123,7 @@ namespace StudentMangerSys
 			// 
 			// groupBox1
 			// 
-			this.groupBox1.Controls.Add(this.select_class);
+			this.groupBox1.Controls.Add(this.select_spec);
 			this.groupBox1.Controls.Add(this.label1);
 			this.groupBox1.Controls.Add(this.label2);
 			this.groupBox1.Controls.Add(this.Exit);
@@ -134,12 +134,12 @@ namespace StudentMangerSys
 			this.groupBox1.TabStop = false;
 			this.groupBox1.Text = "查找条件";
 			// 
-			// select_class
+			// select_spec
 			// 
-			this.select_class.Location = new System.Drawing.Point(128, 46);
-			this.select_class.Name = "select_class";
-			this.select_class.Size = new System.Drawing.Size(179, 21);
-			this.select_class.TabIndex = 21;
+			this.select_spec.Location = new System.Drawing.Point(128, 46);
+			this.select_spec.Name = "select_spec";
+			this.select_spec.Size = new System.Drawing.Size(179, 21);
+			this.select_spec.TabIndex = 21;
 			// 
 			// Exit
 			// 
@@ -166,14 +166,14 @@ namespace StudentMangerSys
 			this.SelectStuN.Text = "开始";
 			this.SelectStuN.Click += new System.EventHandler(this.SelectStuN_Click);
 			// 
-			// SelectStuClass
+			// SelectStuSpec
 			// 
-			this.SelectStuClass.Location = new System.Drawing.Point(348, 60);
-			this.SelectStuClass.Name = "SelectStuClass";
-			this.SelectStuClass.Size = new System.Drawing.Size(96, 24);
-			this.SelectStuClass.TabIndex = 17;
-			this.SelectStuClass.Text = "开始";
-			this.SelectStuClass.Click += new System.EventHandler(this.SelectStuClass_Click);
+			this.SelectStuSpec.Location = new System.Drawing.Point(348, 60);
+			this.SelectStuSpec.Name = "SelectStuSpec";
+			this.SelectStuSpec.Size = new System.Drawing.Size(96, 24);
+			this.SelectStuSpec.TabIndex = 17;
+			this.SelectStuSpec.Text = "开始";
+			this.SelectStuSpec.Click += new System.EventHandler(this.SelectStuSpec_Click);
 			// 
 			// SelectStudent
 			// 
@@ -181,7 +181,7 @@ namespace StudentMangerSys
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.SkyBlue;
 			this.ClientSize = new System.Drawing.Size(594, 401);
-			this.Controls.Add(this.SelectStuClass);
+			this.Controls.Add(this.SelectStuSpec);
 			this.Controls.Add(this.SelectStuN);
 			this.Controls.Add(this.SelectStuName);
 			this.Controls.Add(this.groupBox1);
@@ -226,7 +226,6 @@ namespace StudentMangerSys
 				// The name is passed as a parameter, so quotes in it do not change the query.
 				sda.SelectCommand.Parameters.AddWithValue("@name",this.SelectStuName.Text.Trim());
 				DataSet ds=new DataSet();
-				ds.Clear();				
 				sda.Fill(ds,"Student");
 				// When nothing matches, only a message is shown and the grid keeps its previous
 				// result.
@@ -256,12 +255,12 @@ namespace StudentMangerSys
 		}
 
 		/// <summary>
-		/// Matches specname exactly against the text in select_class and shows the same columns as
+		/// Matches specname exactly against the text in select_spec and shows the same columns as
 		/// the name search.
 		/// </summary>
-		private void SelectStuClass_Click(object sender, System.EventArgs e)
+		private void SelectStuSpec_Click(object sender, System.EventArgs e)
 		{
-			if(this.select_class.Text.Trim()=="")
+			if(this.select_spec.Text.Trim()=="")
 			{
 				MessageBox.Show("班级不能为空,请输入后查询!");
 				return;
@@ -269,9 +268,8 @@ namespace StudentMangerSys
 			try{
 				string sql="select StudentNo as '学号',StudentName as '姓名',specname as '专业名称',ClassName as '班级',Sex as '性别',StudentIDNo as '身份证号码',schoolBefore as '高中毕业院校',Phone as '电话号码',Address as '地址',QQ,CreateDateTime as '入学年份',Birthday as '出生日期',score as '入学成绩'  from S_Student where specname=@spec";
 				SqlDataAdapter sda=new SqlDataAdapter(sql,DbHelper.connection);
-				sda.SelectCommand.Parameters.AddWithValue("@spec",this.select_class.Text.Trim());
+				sda.SelectCommand.Parameters.AddWithValue("@spec",this.select_spec.Text.Trim());
 				DataSet ds=new DataSet();
-				ds.Clear();				
 				sda.Fill(ds,"Student");
 				// An empty result leaves the grid unchanged, just as in the name search.
 				if(ds.Tables[0].Rows.Count==0)
@@ -282,7 +280,7 @@ namespace StudentMangerSys
 				{
 					this.SelectStuDg.DataSource=ds.Tables[0];
 				}
-				this.select_class.Text="";
+				this.select_spec.Text="";
 				
 				DbHelper.connection.Close();
 			}

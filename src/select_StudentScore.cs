@@ -61,7 +61,6 @@ public class select_StudentScore : System.Windows.Forms.Form
 					// empty, so picking it searches for a blank course name.
 					sda.SelectCommand.Parameters.AddWithValue("@SubjectName",order2.Text.Trim());
 					DataSet ds=new DataSet();
-					ds.Clear();
 					sda.Fill(ds,"score");
 					if(ds.Tables[0].Rows.Count==0)
 					{
@@ -83,7 +82,6 @@ public class select_StudentScore : System.Windows.Forms.Form
 					SqlDataAdapter sda=new SqlDataAdapter(sqlcl,DbHelper.connection);
 					sda.SelectCommand.Parameters.AddWithValue("@SubjectName",order2.Text.Trim());
 					DataSet ds=new DataSet();
-					ds.Clear();
 					sda.Fill(ds,"score");
 					if(ds.Tables[0].Rows.Count==0)
 					{

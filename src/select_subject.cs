@@ -59,7 +59,6 @@ public class select_subject : System.Windows.Forms.Form
 					// passes the check and is sent as "48".
 					sda.SelectCommand.Parameters.AddWithValue("@Hourse",hourses.Text.Trim());
 					DataSet ds=new DataSet();
-					ds.Clear();
 					sda.Fill(ds,"Subject");
 					if(ds.Tables[0].Rows.Count==0)
 					{
@@ -102,7 +101,6 @@ public class select_subject : System.Windows.Forms.Form
 					SqlDataAdapter sda=new SqlDataAdapter(sqlcl,DbHelper.connection);
 					sda.SelectCommand.Parameters.AddWithValue("@Specname",specaname.Text.Trim());
 					DataSet ds=new DataSet();
-					ds.Clear();
 					sda.Fill(ds,"Subject");
 					if(ds.Tables[0].Rows.Count==0)
 					{

@@ -47,8 +47,8 @@ namespace StudentMangerSys.Tests
             Assert.Equal("560", Ui.Grid(form).Rows[0]["入学成绩"].ToString());
 
             AddStudent("1002", "李四", "数学");
-            Ui.Fill(form, "select_class", "数学");
-            Assert.Empty(Ui.Click(form, "SelectStuClass"));
+            Ui.Fill(form, "select_spec", "数学");
+            Assert.Empty(Ui.Click(form, "SelectStuSpec"));
             Assert.Equal(new object[] { "李四" }, Ui.Column(form, "姓名"));
         }
 
@@ -80,8 +80,8 @@ namespace StudentMangerSys.Tests
 
             Ui.Menu("学生信息查询ToolStripMenuItem");
             SelectStudent select = SelectStudent.GetInstanse();
-            Ui.Fill(select, "select_class", "物理");
-            Ui.Click(select, "SelectStuClass");
+            Ui.Fill(select, "select_spec", "物理");
+            Ui.Click(select, "SelectStuSpec");
             Assert.Equal(new object[] { "张三丰" }, Ui.Column(select, "姓名"));
             Assert.Equal("一中", Ui.Grid(select).Rows[0]["高中毕业院校"]);
         }
