@@ -26,7 +26,7 @@ namespace StudentMangerSys
 
             // The grid is filled only here, so it shows the rows that existed when the form was
             // first created.
-            String sql = string.Format("select student_id as '学号', ScholarshipName as '奖学名称', dateTime as '获奖时间' from scholarships");
+            String sql = "select student_id as '学号', ScholarshipName as '奖学名称', dateTime as '获奖时间' from scholarships";
             SqlDataAdapter sda = new SqlDataAdapter(sql, DbHelper.connection);
             DataSet ds = new DataSet();
             // Fill opens the connection if it is closed and returns it to the state it found it
@@ -119,7 +119,7 @@ namespace StudentMangerSys
 			this.s_select_scholar.Size = new System.Drawing.Size(101, 24);
 			this.s_select_scholar.TabIndex = 49;
 			this.s_select_scholar.Text = "奖学金浏览";
-			this.s_select_scholar.Click += new System.EventHandler(this.SaveChg_Click);
+			this.s_select_scholar.Click += new System.EventHandler(this.s_select_scholar_Click);
 			// 
 			// s_scholar
 			// 
@@ -184,7 +184,7 @@ namespace StudentMangerSys
 			AddScholarship.GetInstanse().Show();
 		}
 
-		private void SaveChg_Click(object sender, System.EventArgs e)
+		private void s_select_scholar_Click(object sender, System.EventArgs e)
 		{
 			Select_Scholarship.GetInstanse().Show();
 

@@ -16,9 +16,9 @@ namespace  StudentMangerSys
 		/// 该类的静态对象
 		/// </summary>
 		private static volatile Select_Scholarship sscholarship;
-		private System.Windows.Forms.Button SaveChg;
+		private System.Windows.Forms.Button s_hj;
 		private System.Windows.Forms.Button Addschol;
-		private System.Windows.Forms.Button ExitUpdStu;
+		private System.Windows.Forms.Button s_scholar;
 		private System.Windows.Forms.DataGrid UpdStuGrdDg;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.GroupBox groupBox1;
@@ -37,7 +37,7 @@ namespace  StudentMangerSys
 			InitializeComponent();
 			// Brackets quote the Level column name. The aliases are the headings shown in the
 			// grid.
-			string select = string.Format("select ScholarshipName as '奖学金名称', Form as '奖学金来源', [Level] as '等级',Pay as '金额', Condition as '获奖条件',num as '人数' from Scholarship");
+			string select = "select ScholarshipName as '奖学金名称', Form as '奖学金来源', [Level] as '等级',Pay as '金额', Condition as '获奖条件',num as '人数' from Scholarship";
 			SqlDataAdapter da = new SqlDataAdapter(select,DbHelper.connection);
 			DataSet ds=new DataSet();
 			da.Fill(ds,"Scholarship");
@@ -69,10 +69,9 @@ namespace  StudentMangerSys
 		}
 
 		/// <summary>
-		/// This handler is wired to the Addschol ("奖学金设置") button, not to a delete button. It opens
-		/// the scholarship setup window.
+		/// Opens the scholarship setup window.
 		/// </summary>
-		private void DelRecord_Click(object sender, System.EventArgs e)
+		private void Addschol_Click(object sender, System.EventArgs e)
 		{	
 			AddScholarship.GetInstanse().Show();
 		}
@@ -80,12 +79,12 @@ namespace  StudentMangerSys
 		/// <summary>
 		/// This handler is wired to the "查看获奖情况" button and opens the award view.
 		/// </summary>
-		private void SaveChg_Click(object sender, System.EventArgs e)
+		private void s_hj_Click(object sender, System.EventArgs e)
 		{
 			Select_HJ.GetInstanse().Show();
 		}
 
-		private void ExitUpdStu_Click(object sender, System.EventArgs e)
+		private void s_scholar_Click(object sender, System.EventArgs e)
 		{
 			Add_student_Scholarship.GetInstanse().Show();
 		}
@@ -94,7 +93,7 @@ namespace  StudentMangerSys
 		/// This handler is wired to the exit button. It hides the form so the single instance can
 		/// be reused.
 		/// </summary>
-		private void button1_Click(object sender, System.EventArgs e)
+		private void exit_Click(object sender, System.EventArgs e)
 		{
 			this.Visible=false;
 		}
@@ -135,9 +134,9 @@ namespace  StudentMangerSys
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Select_Scholarship));
-			this.SaveChg = new System.Windows.Forms.Button();
+			this.s_hj = new System.Windows.Forms.Button();
 			this.Addschol = new System.Windows.Forms.Button();
-			this.ExitUpdStu = new System.Windows.Forms.Button();
+			this.s_scholar = new System.Windows.Forms.Button();
 			this.UpdStuGrdDg = new System.Windows.Forms.DataGrid();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -146,14 +145,14 @@ namespace  StudentMangerSys
 			this.groupBox1.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// SaveChg
+			// s_hj
 			// 
-			this.SaveChg.Location = new System.Drawing.Point(156, 29);
-			this.SaveChg.Name = "SaveChg";
-			this.SaveChg.Size = new System.Drawing.Size(101, 24);
-			this.SaveChg.TabIndex = 49;
-			this.SaveChg.Text = "查看获奖情况";
-			this.SaveChg.Click += new System.EventHandler(this.SaveChg_Click);
+			this.s_hj.Location = new System.Drawing.Point(156, 29);
+			this.s_hj.Name = "s_hj";
+			this.s_hj.Size = new System.Drawing.Size(101, 24);
+			this.s_hj.TabIndex = 49;
+			this.s_hj.Text = "查看获奖情况";
+			this.s_hj.Click += new System.EventHandler(this.s_hj_Click);
 			// 
 			// Addschol
 			// 
@@ -162,16 +161,16 @@ namespace  StudentMangerSys
 			this.Addschol.Size = new System.Drawing.Size(96, 24);
 			this.Addschol.TabIndex = 48;
 			this.Addschol.Text = "奖学金设置";
-			this.Addschol.Click += new System.EventHandler(this.DelRecord_Click);
+			this.Addschol.Click += new System.EventHandler(this.Addschol_Click);
 			// 
-			// ExitUpdStu
+			// s_scholar
 			// 
-			this.ExitUpdStu.Location = new System.Drawing.Point(280, 29);
-			this.ExitUpdStu.Name = "ExitUpdStu";
-			this.ExitUpdStu.Size = new System.Drawing.Size(96, 24);
-			this.ExitUpdStu.TabIndex = 46;
-			this.ExitUpdStu.Text = "授予奖学金";
-			this.ExitUpdStu.Click += new System.EventHandler(this.ExitUpdStu_Click);
+			this.s_scholar.Location = new System.Drawing.Point(280, 29);
+			this.s_scholar.Name = "s_scholar";
+			this.s_scholar.Size = new System.Drawing.Size(96, 24);
+			this.s_scholar.TabIndex = 46;
+			this.s_scholar.Text = "授予奖学金";
+			this.s_scholar.Click += new System.EventHandler(this.s_scholar_Click);
 			// 
 			// UpdStuGrdDg
 			// 
@@ -195,8 +194,8 @@ namespace  StudentMangerSys
 			// groupBox1
 			// 
 			this.groupBox1.Controls.Add(this.Addschol);
-			this.groupBox1.Controls.Add(this.SaveChg);
-			this.groupBox1.Controls.Add(this.ExitUpdStu);
+			this.groupBox1.Controls.Add(this.s_hj);
+			this.groupBox1.Controls.Add(this.s_scholar);
 			this.groupBox1.Location = new System.Drawing.Point(12, 306);
 			this.groupBox1.Name = "groupBox1";
 			this.groupBox1.Size = new System.Drawing.Size(461, 71);
@@ -210,7 +209,7 @@ namespace  StudentMangerSys
 			this.exit.Size = new System.Drawing.Size(96, 24);
 			this.exit.TabIndex = 50;
 			this.exit.Text = "退出";
-			this.exit.Click += new System.EventHandler(this.button1_Click);
+			this.exit.Click += new System.EventHandler(this.exit_Click);
 			// 
 			// Select_Scholarship
 			// 

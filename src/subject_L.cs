@@ -40,7 +40,7 @@ namespace  StudentMangerSys
 		/// The column aliases become the grid's headings. Renaming one changes what the user sees,
 		/// not the bound data.
 		/// </summary>
-		private string sql = string.Format("select SubJectName as '课程名称',Hourse as '学时',GradeID as '学期',Specname as '专业名称'from Subject ");
+		private string sql = "select SubJectName as '课程名称',Hourse as '学时',GradeID as '学期',Specname as '专业名称'from Subject ";
 		private DataSet MyData = new DataSet();
 		/// <summary>
 		/// 必需的设计器变量。

@@ -107,7 +107,7 @@ namespace StudentMangerSys.Tests
 
             form.Visible = false;
             Ui.Menu("查看奖学金的类别ToolStripMenuItem");
-            Ui.Click(Select_Scholarship.GetInstanse(), "ExitUpdStu");
+            Ui.Click(Select_Scholarship.GetInstanse(), "s_scholar");
             Assert.True(form.Visible);
         }
 
