@@ -13,11 +13,11 @@ namespace  StudentMangerSys
 	public class select_class : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.GroupBox groupBox3;
-		private System.Windows.Forms.Button SaveChg;
-		private System.Windows.Forms.Button DelRecord;
+		private System.Windows.Forms.Button AddClass;
+		private System.Windows.Forms.Button BrowseClass;
 		private System.Windows.Forms.Button ExitUpdStu;
-		private System.Windows.Forms.Button Selectstu_id;
-		private System.Windows.Forms.Button SelectStuN;
+		private System.Windows.Forms.Button SelectSpec;
+		private System.Windows.Forms.Button SelectManager;
 		private System.Windows.Forms.DataGrid UpdStuGrdDg;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.TextBox specaname;
@@ -53,11 +53,11 @@ namespace  StudentMangerSys
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(select_class));
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
-			this.SaveChg = new System.Windows.Forms.Button();
-			this.DelRecord = new System.Windows.Forms.Button();
+			this.AddClass = new System.Windows.Forms.Button();
+			this.BrowseClass = new System.Windows.Forms.Button();
 			this.ExitUpdStu = new System.Windows.Forms.Button();
-			this.Selectstu_id = new System.Windows.Forms.Button();
-			this.SelectStuN = new System.Windows.Forms.Button();
+			this.SelectSpec = new System.Windows.Forms.Button();
+			this.SelectManager = new System.Windows.Forms.Button();
 			this.UpdStuGrdDg = new System.Windows.Forms.DataGrid();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.specaname = new System.Windows.Forms.TextBox();
@@ -72,8 +72,8 @@ namespace  StudentMangerSys
 			// 
 			// groupBox3
 			// 
-			this.groupBox3.Controls.Add(this.SaveChg);
-			this.groupBox3.Controls.Add(this.DelRecord);
+			this.groupBox3.Controls.Add(this.AddClass);
+			this.groupBox3.Controls.Add(this.BrowseClass);
 			this.groupBox3.Controls.Add(this.ExitUpdStu);
 			this.groupBox3.Location = new System.Drawing.Point(473, 3);
 			this.groupBox3.Name = "groupBox3";
@@ -81,23 +81,23 @@ namespace  StudentMangerSys
 			this.groupBox3.TabIndex = 58;
 			this.groupBox3.TabStop = false;
 			// 
-			// SaveChg
+			// AddClass
 			// 
-			this.SaveChg.Location = new System.Drawing.Point(6, 48);
-			this.SaveChg.Name = "SaveChg";
-			this.SaveChg.Size = new System.Drawing.Size(96, 24);
-			this.SaveChg.TabIndex = 49;
-			this.SaveChg.Text = "添加班级";
-			this.SaveChg.Click += new System.EventHandler(this.SaveChg_Click);
+			this.AddClass.Location = new System.Drawing.Point(6, 48);
+			this.AddClass.Name = "AddClass";
+			this.AddClass.Size = new System.Drawing.Size(96, 24);
+			this.AddClass.TabIndex = 49;
+			this.AddClass.Text = "添加班级";
+			this.AddClass.Click += new System.EventHandler(this.AddClass_Click);
 			// 
-			// DelRecord
+			// BrowseClass
 			// 
-			this.DelRecord.Location = new System.Drawing.Point(6, 174);
-			this.DelRecord.Name = "DelRecord";
-			this.DelRecord.Size = new System.Drawing.Size(96, 24);
-			this.DelRecord.TabIndex = 48;
-			this.DelRecord.Text = "班级浏览";
-			this.DelRecord.Click += new System.EventHandler(this.DelRecord_Click);
+			this.BrowseClass.Location = new System.Drawing.Point(6, 174);
+			this.BrowseClass.Name = "BrowseClass";
+			this.BrowseClass.Size = new System.Drawing.Size(96, 24);
+			this.BrowseClass.TabIndex = 48;
+			this.BrowseClass.Text = "班级浏览";
+			this.BrowseClass.Click += new System.EventHandler(this.BrowseClass_Click);
 			// 
 			// ExitUpdStu
 			// 
@@ -108,23 +108,23 @@ namespace  StudentMangerSys
 			this.ExitUpdStu.Text = "退出";
 			this.ExitUpdStu.Click += new System.EventHandler(this.ExitUpdStu_Click);
 			// 
-			// Selectstu_id
+			// SelectSpec
 			// 
-			this.Selectstu_id.Location = new System.Drawing.Point(350, 51);
-			this.Selectstu_id.Name = "Selectstu_id";
-			this.Selectstu_id.Size = new System.Drawing.Size(96, 24);
-			this.Selectstu_id.TabIndex = 55;
-			this.Selectstu_id.Text = "开始";
-			this.Selectstu_id.Click += new System.EventHandler(this.Selectstu_id_Click);
+			this.SelectSpec.Location = new System.Drawing.Point(350, 51);
+			this.SelectSpec.Name = "SelectSpec";
+			this.SelectSpec.Size = new System.Drawing.Size(96, 24);
+			this.SelectSpec.TabIndex = 55;
+			this.SelectSpec.Text = "开始";
+			this.SelectSpec.Click += new System.EventHandler(this.SelectSpec_Click);
 			// 
-			// SelectStuN
+			// SelectManager
 			// 
-			this.SelectStuN.Location = new System.Drawing.Point(350, 19);
-			this.SelectStuN.Name = "SelectStuN";
-			this.SelectStuN.Size = new System.Drawing.Size(96, 24);
-			this.SelectStuN.TabIndex = 54;
-			this.SelectStuN.Text = "开始";
-			this.SelectStuN.Click += new System.EventHandler(this.SelectStuN_Click);
+			this.SelectManager.Location = new System.Drawing.Point(350, 19);
+			this.SelectManager.Name = "SelectManager";
+			this.SelectManager.Size = new System.Drawing.Size(96, 24);
+			this.SelectManager.TabIndex = 54;
+			this.SelectManager.Text = "开始";
+			this.SelectManager.Click += new System.EventHandler(this.SelectManager_Click);
 			// 
 			// UpdStuGrdDg
 			// 
@@ -194,8 +194,8 @@ namespace  StudentMangerSys
 			this.BackColor = System.Drawing.Color.SkyBlue;
 			this.ClientSize = new System.Drawing.Size(593, 380);
 			this.Controls.Add(this.groupBox3);
-			this.Controls.Add(this.Selectstu_id);
-			this.Controls.Add(this.SelectStuN);
+			this.Controls.Add(this.SelectSpec);
+			this.Controls.Add(this.SelectManager);
 			this.Controls.Add(this.UpdStuGrdDg);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.groupBox2);
@@ -241,7 +241,7 @@ namespace  StudentMangerSys
 		/// Searches classes by head teacher. Only an exact match on the trimmed name is found.
 		/// Blank or whitespace-only input is rejected before any query.
 		/// </summary>
-		private void SelectStuN_Click(object sender, System.EventArgs e)
+		private void SelectManager_Click(object sender, System.EventArgs e)
 		{
 			if(manager.Text.Trim()=="")
 			{
@@ -266,10 +266,10 @@ namespace  StudentMangerSys
 		}
 
 		/// <summary>
-		/// Despite its name, this button searches classes by major name (专业名称), using the same
+		/// Searches classes by major name (专业名称), using the same
 		/// exact, trimmed matching as the head-teacher search.
 		/// </summary>
-		private void Selectstu_id_Click(object sender, System.EventArgs e)
+		private void SelectSpec_Click(object sender, System.EventArgs e)
 		{
 			if(specaname.Text.Trim()=="")
 			{
@@ -289,12 +289,12 @@ namespace  StudentMangerSys
 			}
 		}
 
-		private void SaveChg_Click(object sender, System.EventArgs e)
+		private void AddClass_Click(object sender, System.EventArgs e)
 		{
 			add_class.GetInstanse().Show();
 		}
 
-		private void DelRecord_Click(object sender, System.EventArgs e)
+		private void BrowseClass_Click(object sender, System.EventArgs e)
 		{
 			// The browse button opens the class browse window.
 			class_ll.GetInstanse().Show();

@@ -18,8 +18,8 @@ public class select_scholarship_student:System.Windows.Forms.Form
 	private System.Windows.Forms.Button s_addscholarship;
 	private System.Windows.Forms.Button s_selectscholarship;
 	private System.Windows.Forms.Button ExitUpdStu;
-	private System.Windows.Forms.Button Selectstu_id;
-	private System.Windows.Forms.Button SelectStuN;
+	private System.Windows.Forms.Button SelectPay;
+	private System.Windows.Forms.Button SelectSource;
 	private System.Windows.Forms.DataGrid UpdStuGrdDg;
 	private System.Windows.Forms.GroupBox groupBox1;
 	private System.Windows.Forms.TextBox s_pay;
@@ -55,7 +55,7 @@ public class select_scholarship_student:System.Windows.Forms.Form
 		/// Searches scholarships by exact source. Blank or whitespace-only input is rejected before
 		/// any query runs.
 		/// </summary>
-		private void SelectStuN_Click(object sender, System.EventArgs e)
+		private void SelectSource_Click(object sender, System.EventArgs e)
 		{
 			if(s_form.Text.Trim()=="")
 				MessageBox.Show("该输入框不能为空!");
@@ -79,7 +79,7 @@ public class select_scholarship_student:System.Windows.Forms.Form
 		/// <summary>
 		/// Searches by exact amount. Only a whole number is searched for, as Pay holds one.
 		/// </summary>
-		private void Selectstu_id_Click(object sender, System.EventArgs e)
+		private void SelectPay_Click(object sender, System.EventArgs e)
 		{
 			int pay;
 			if(s_pay.Text.Trim()=="")
@@ -154,8 +154,8 @@ public class select_scholarship_student:System.Windows.Forms.Form
 			this.s_addscholarship=new System.Windows.Forms.Button();
 			this.s_selectscholarship=new System.Windows.Forms.Button();
 			this.ExitUpdStu=new System.Windows.Forms.Button();
-			this.Selectstu_id=new System.Windows.Forms.Button();
-			this.SelectStuN=new System.Windows.Forms.Button();
+			this.SelectPay=new System.Windows.Forms.Button();
+			this.SelectSource=new System.Windows.Forms.Button();
 			this.UpdStuGrdDg=new System.Windows.Forms.DataGrid();
 			this.groupBox1=new System.Windows.Forms.GroupBox();
 			this.s_pay=new System.Windows.Forms.TextBox();
@@ -213,20 +213,20 @@ public class select_scholarship_student:System.Windows.Forms.Form
 			this.ExitUpdStu.TabIndex=46;
 			this.ExitUpdStu.Text="退出";
 			this.ExitUpdStu.Click+=new System.EventHandler(this.ExitUpdStu_Click);
-			// Selectstu_id
-			this.Selectstu_id.Location=new System.Drawing.Point(333,56);
-			this.Selectstu_id.Name="Selectstu_id";
-			this.Selectstu_id.Size=new System.Drawing.Size(96,24);
-			this.Selectstu_id.TabIndex=61;
-			this.Selectstu_id.Text="开始";
-			this.Selectstu_id.Click+=new System.EventHandler(this.Selectstu_id_Click);
-			// SelectStuN
-			this.SelectStuN.Location=new System.Drawing.Point(333,20);
-			this.SelectStuN.Name="SelectStuN";
-			this.SelectStuN.Size=new System.Drawing.Size(96,22);
-			this.SelectStuN.TabIndex=60;
-			this.SelectStuN.Text="开始";
-			this.SelectStuN.Click+=new System.EventHandler(this.SelectStuN_Click);
+			// SelectPay
+			this.SelectPay.Location=new System.Drawing.Point(333,56);
+			this.SelectPay.Name="SelectPay";
+			this.SelectPay.Size=new System.Drawing.Size(96,24);
+			this.SelectPay.TabIndex=61;
+			this.SelectPay.Text="开始";
+			this.SelectPay.Click+=new System.EventHandler(this.SelectPay_Click);
+			// SelectSource
+			this.SelectSource.Location=new System.Drawing.Point(333,20);
+			this.SelectSource.Name="SelectSource";
+			this.SelectSource.Size=new System.Drawing.Size(96,22);
+			this.SelectSource.TabIndex=60;
+			this.SelectSource.Text="开始";
+			this.SelectSource.Click+=new System.EventHandler(this.SelectSource_Click);
 			// UpdStuGrdDg
 			this.UpdStuGrdDg.DataMember="";
 			this.UpdStuGrdDg.HeaderForeColor=System.Drawing.SystemColors.ControlText;
@@ -236,8 +236,8 @@ public class select_scholarship_student:System.Windows.Forms.Form
 			this.UpdStuGrdDg.TabIndex=59;
 			// groupBox1
 			this.groupBox1.Controls.Add(this.s_pay);
-			this.groupBox1.Controls.Add(this.SelectStuN);
-			this.groupBox1.Controls.Add(this.Selectstu_id);
+			this.groupBox1.Controls.Add(this.SelectSource);
+			this.groupBox1.Controls.Add(this.SelectPay);
 			this.groupBox1.Controls.Add(this.label1);
 			this.groupBox1.Controls.Add(this.label2);
 			this.groupBox1.Controls.Add(this.s_form);

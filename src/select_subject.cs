@@ -13,11 +13,11 @@ namespace StudentMangerSys
 public class select_subject : System.Windows.Forms.Form
 {
 	private static volatile select_subject sbj;
-	private System.Windows.Forms.Button SaveChg;
-	private System.Windows.Forms.Button DelRecord;
-	private System.Windows.Forms.Button Selectstu_id;
+	private System.Windows.Forms.Button SetSubject;
+	private System.Windows.Forms.Button BrowseSubject;
+	private System.Windows.Forms.Button SelectSpec;
 	private System.Windows.Forms.Button ExitUpdStu;
-	private System.Windows.Forms.Button SelectStuN;
+	private System.Windows.Forms.Button SelectHours;
 	private System.Windows.Forms.DataGrid UpdStuGrdDg;
 	private System.Windows.Forms.Label label2;
 	private System.Windows.Forms.Label label1;
@@ -39,7 +39,7 @@ public class select_subject : System.Windows.Forms.Form
 			return sbj;
 		}
 
-		private void SelectStuN_Click(object sender, System.EventArgs e)
+		private void SelectHours_Click(object sender, System.EventArgs e)
 		{
 			int hours;
 			// TryParse rejects text that is not a whole number, and negative values are refused.
@@ -84,7 +84,7 @@ public class select_subject : System.Windows.Forms.Form
           
 		}
 
-		private void Selectstu_id_Click(object sender, System.EventArgs e)
+		private void SelectSpec_Click(object sender, System.EventArgs e)
 		{
 			// Only an exactly empty box is refused. Whitespace passes this check and is trimmed to
 			// an empty name for the query.
@@ -126,15 +126,14 @@ public class select_subject : System.Windows.Forms.Form
 		}
 
 		/// <summary>
-		/// Opens the shared course setup window and the shared course browse window. The buttons'
-		/// names do not match what they do.
+		/// Opens the shared course setup window and the shared course browse window.
 		/// </summary>
-		private void SaveChg_Click(object sender, System.EventArgs e)
+		private void SetSubject_Click(object sender, System.EventArgs e)
 		{
 			subject.GetInstanse().Show();
 		}
 
-		private void DelRecord_Click(object sender, System.EventArgs e)
+		private void BrowseSubject_Click(object sender, System.EventArgs e)
 		{
 			subject_L.GetInstanse().Show();
 		}
@@ -168,11 +167,11 @@ public class select_subject : System.Windows.Forms.Form
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(typeof(select_subject));
-			this.SaveChg=new System.Windows.Forms.Button();
-			this.DelRecord=new System.Windows.Forms.Button();
-			this.Selectstu_id=new System.Windows.Forms.Button();
+			this.SetSubject=new System.Windows.Forms.Button();
+			this.BrowseSubject=new System.Windows.Forms.Button();
+			this.SelectSpec=new System.Windows.Forms.Button();
 			this.ExitUpdStu=new System.Windows.Forms.Button();
-			this.SelectStuN=new System.Windows.Forms.Button();
+			this.SelectHours=new System.Windows.Forms.Button();
 			this.UpdStuGrdDg=new System.Windows.Forms.DataGrid();
 			this.label2=new System.Windows.Forms.Label();
 			this.label1=new System.Windows.Forms.Label();
@@ -185,27 +184,27 @@ public class select_subject : System.Windows.Forms.Form
 			this.groupBox1.SuspendLayout();
 			this.groupBox3.SuspendLayout();
 			this.SuspendLayout();
-			// SaveChg
-			this.SaveChg.Location=new System.Drawing.Point(6,48);
-			this.SaveChg.Name="SaveChg";
-			this.SaveChg.Size=new System.Drawing.Size(96,24);
-			this.SaveChg.TabIndex=49;
-			this.SaveChg.Text="课程设置";
-			this.SaveChg.Click+=new System.EventHandler(this.SaveChg_Click);
-			// DelRecord
-			this.DelRecord.Location=new System.Drawing.Point(6,174);
-			this.DelRecord.Name="DelRecord";
-			this.DelRecord.Size=new System.Drawing.Size(96,24);
-			this.DelRecord.TabIndex=48;
-			this.DelRecord.Text="课程浏览";
-			this.DelRecord.Click+=new System.EventHandler(this.DelRecord_Click);
-			// Selectstu_id
-			this.Selectstu_id.Location=new System.Drawing.Point(356,71);
-			this.Selectstu_id.Name="Selectstu_id";
-			this.Selectstu_id.Size=new System.Drawing.Size(96,24);
-			this.Selectstu_id.TabIndex=47;
-			this.Selectstu_id.Text="开始";
-			this.Selectstu_id.Click+=new System.EventHandler(this.Selectstu_id_Click);
+			// SetSubject
+			this.SetSubject.Location=new System.Drawing.Point(6,48);
+			this.SetSubject.Name="SetSubject";
+			this.SetSubject.Size=new System.Drawing.Size(96,24);
+			this.SetSubject.TabIndex=49;
+			this.SetSubject.Text="课程设置";
+			this.SetSubject.Click+=new System.EventHandler(this.SetSubject_Click);
+			// BrowseSubject
+			this.BrowseSubject.Location=new System.Drawing.Point(6,174);
+			this.BrowseSubject.Name="BrowseSubject";
+			this.BrowseSubject.Size=new System.Drawing.Size(96,24);
+			this.BrowseSubject.TabIndex=48;
+			this.BrowseSubject.Text="课程浏览";
+			this.BrowseSubject.Click+=new System.EventHandler(this.BrowseSubject_Click);
+			// SelectSpec
+			this.SelectSpec.Location=new System.Drawing.Point(356,71);
+			this.SelectSpec.Name="SelectSpec";
+			this.SelectSpec.Size=new System.Drawing.Size(96,24);
+			this.SelectSpec.TabIndex=47;
+			this.SelectSpec.Text="开始";
+			this.SelectSpec.Click+=new System.EventHandler(this.SelectSpec_Click);
 			// ExitUpdStu
 			this.ExitUpdStu.Location=new System.Drawing.Point(6,318);
 			this.ExitUpdStu.Name="ExitUpdStu";
@@ -213,13 +212,13 @@ public class select_subject : System.Windows.Forms.Form
 			this.ExitUpdStu.TabIndex=46;
 			this.ExitUpdStu.Text="退出";
 			this.ExitUpdStu.Click+=new System.EventHandler(this.ExitUpdStu_Click);
-			// SelectStuN
-			this.SelectStuN.Location=new System.Drawing.Point(356,39);
-			this.SelectStuN.Name="SelectStuN";
-			this.SelectStuN.Size=new System.Drawing.Size(96,24);
-			this.SelectStuN.TabIndex=45;
-			this.SelectStuN.Text="开始";
-			this.SelectStuN.Click+=new System.EventHandler(this.SelectStuN_Click);
+			// SelectHours
+			this.SelectHours.Location=new System.Drawing.Point(356,39);
+			this.SelectHours.Name="SelectHours";
+			this.SelectHours.Size=new System.Drawing.Size(96,24);
+			this.SelectHours.TabIndex=45;
+			this.SelectHours.Text="开始";
+			this.SelectHours.Click+=new System.EventHandler(this.SelectHours_Click);
 			// UpdStuGrdDg
 			this.UpdStuGrdDg.DataMember="";
 			this.UpdStuGrdDg.HeaderForeColor=System.Drawing.SystemColors.ControlText;
@@ -268,8 +267,8 @@ public class select_subject : System.Windows.Forms.Form
 			this.groupBox2.TabStop=false;
 			this.groupBox2.Text="检索结果";
 			// groupBox3
-			this.groupBox3.Controls.Add(this.SaveChg);
-			this.groupBox3.Controls.Add(this.DelRecord);
+			this.groupBox3.Controls.Add(this.SetSubject);
+			this.groupBox3.Controls.Add(this.BrowseSubject);
 			this.groupBox3.Controls.Add(this.ExitUpdStu);
 			this.groupBox3.Location=new System.Drawing.Point(479,23);
 			this.groupBox3.Name="groupBox3";
@@ -282,8 +281,8 @@ public class select_subject : System.Windows.Forms.Form
 			this.BackColor=System.Drawing.Color.SkyBlue;
 			this.ClientSize=new System.Drawing.Size(600,417);
 			this.Controls.Add(this.groupBox3);
-			this.Controls.Add(this.Selectstu_id);
-			this.Controls.Add(this.SelectStuN);
+			this.Controls.Add(this.SelectSpec);
+			this.Controls.Add(this.SelectHours);
 			this.Controls.Add(this.UpdStuGrdDg);
 			this.Controls.Add(this.groupBox1);
 			this.Controls.Add(this.groupBox2);

@@ -30,15 +30,15 @@ namespace StudentMangerSys.Tests
             Ui.Menu("查询课程ToolStripMenuItem");
             select_subject query = select_subject.GetInstanse();
             Ui.Fill(query, "hourses", "64");
-            Assert.Empty(Ui.Click(query, "SelectStuN"));
+            Assert.Empty(Ui.Click(query, "SelectHours"));
             Assert.Equal(new object[] { "高数" }, Ui.Column(query, "课程名称"));
             Ui.Fill(query, "specaname", "计算机");
-            Assert.Empty(Ui.Click(query, "Selectstu_id"));
+            Assert.Empty(Ui.Click(query, "SelectSpec"));
             Assert.Equal(new object[] { "数据库" }, Ui.Column(query, "课程名称"));
             Ui.Fill(query, "hourses", "99");
-            Assert.Equal(new[] { "输入有错误" }, Ui.Click(query, "SelectStuN"));
+            Assert.Equal(new[] { "输入有错误" }, Ui.Click(query, "SelectHours"));
             Ui.Fill(query, "specaname", "化学");
-            Assert.Equal(new[] { "输入有错误" }, Ui.Click(query, "Selectstu_id"));
+            Assert.Equal(new[] { "输入有错误" }, Ui.Click(query, "SelectSpec"));
         }
 
         [Fact]
@@ -55,15 +55,15 @@ namespace StudentMangerSys.Tests
             Ui.Menu("班级查询ToolStripMenuItem");
             select_class query = select_class.GetInstanse();
             Ui.Fill(query, "manager", "王老师");
-            Assert.Empty(Ui.Click(query, "SelectStuN"));
+            Assert.Empty(Ui.Click(query, "SelectManager"));
             Assert.Equal(new object[] { "一班" }, Ui.Column(query, "班级名称"));
             Ui.Fill(query, "specaname", "数学");
-            Ui.Click(query, "Selectstu_id");
+            Ui.Click(query, "SelectSpec");
             Assert.Empty(Ui.Grid(query).Rows);
 
             Assert.Equal(new object[] { "C1" }, Ui.Column(Ui.New<class_ll>(), "班级编号"));
             class_ll.GetInstanse().Visible = false;
-            Ui.Click(query, "DelRecord");
+            Ui.Click(query, "BrowseClass");
             Assert.True(class_ll.GetInstanse().Visible);
         }
 
@@ -82,12 +82,12 @@ namespace StudentMangerSys.Tests
             Ui.Menu("查找奖学金ToolStripMenuItem");
             select_scholarship_student search = select_scholarship_student.GetInstanse();
             Ui.Fill(search, "s_form", "学校");
-            Ui.Click(search, "SelectStuN");
+            Ui.Click(search, "SelectSource");
             Assert.Equal(new object[] { "校奖学金" }, Ui.Column(search, "奖学金名称"));
             Ui.Fill(search, "s_pay", "八千");
-            Assert.Equal(new[] { "金额必须为数字!" }, Ui.Click(search, "Selectstu_id"));
+            Assert.Equal(new[] { "金额必须为数字!" }, Ui.Click(search, "SelectPay"));
             Ui.Fill(search, "s_pay", "8000");
-            Ui.Click(search, "Selectstu_id");
+            Ui.Click(search, "SelectPay");
             Assert.Equal(new object[] { "国家奖学金" }, Ui.Column(search, "奖学金名称"));
         }
 
